@@ -1,0 +1,37 @@
+using odxLib220;
+using LinkItem;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using EdicPath;
+
+namespace NormeRen
+{
+    /// <summary>
+    /// FParams starts empty, so an instance with no parameters yields an empty list rather than
+    /// null.
+    /// </summary>
+    public class TEnvData
+    {
+        public string FID;
+        public string FShortName;
+        public string FLongName;
+
+        public List<TDiagPara> FParams;
+        public TEnvData()
+        {
+            FParams = new List<TDiagPara>();
+        }
+
+    }
+
+    public class TEnvDatas
+    {
+     
+        public List<TEnvData> FEnvDataList;
+
+        public TEnvDatas()
+        {
+            FEnvDataList = new List<TEnvData>();
+        }
+    }
+}

@@ -1,0 +1,119 @@
+using odxLib;
+using odxLib.Enumerations;
+
+namespace NormeRen
+{
+    public partial class uLoadDiagLayerContainer
+    {
+        /// <summary>
+        /// Copies each DATA_OBJECT_PROP not yet in ADataObjectProps, so an ID that is already
+        /// loaded keeps its first definition. A null source adds nothing.
+        /// </summary>
+        public static void LoadDataObjectProps(TDataObjectProps ADataObjectProps, DATA_OBJECT_PROPS ADATA_OBJECT_PROPS)
+        {
+            TDataObjectProp DataObjectProp;
+            if (ADATA_OBJECT_PROPS == null)
+            {
+                return;
+            }
+            int i;
+            DATA_OBJECT_PROP DataObjectPropChild;
+            for (i = 0; i < ADATA_OBJECT_PROPS.DATA_OBJECT_PROP.Count; i++)
+            {
+                DataObjectPropChild = ADATA_OBJECT_PROPS.DATA_OBJECT_PROP[i];
+                // The check also sees entries added earlier in this loop, so a repeated ID inside
+                // one source is added only once.
+                if (!DataObjectPropListDefinedData(ADataObjectProps, DataObjectPropChild.ID))
+                {
+                    DataObjectProp = new TDataObjectProp();
+                    // The object is added to the list before its fields are set, so a failure
+                    // further down leaves it in the list half filled.
+                    ADataObjectProps.FDataObjectPropList.Add(DataObjectProp);
+                    DataObjectProp.FID = (string)DataObjectPropChild.ID;
+                    DataObjectProp.FShortName = (string)DataObjectPropChild.SHORT_NAME;
+                    if (DataObjectPropChild.LONG_NAME != null)
+                    {
+                        DataObjectProp.FLongName = (string)DataObjectPropChild.LONG_NAME;
+                    }
+                    else
+                    {
+                        // A missing LONG_NAME is stored as an empty string rather than null.
+                        DataObjectProp.FLongName = "";
+                    }
+                    LoadDiagCodedType(DataObjectProp.FDiagCodedType, DataObjectPropChild.DIAG_CODED_TYPE);
+                    // Must follow LoadDiagCodedType, because the conversion method is given the
+                    // coded base data type that call fills in.
+                    LoadCompuMethod(DataObjectProp.FCompMethod, DataObjectPropChild.COMPU_METHOD, DataObjectProp.FDiagCodedType.FBaseDataType);
+                    LoadInternalConstr(DataObjectProp.FInternalConstr, DataObjectPropChild.INTERNAL_CONSTR);
+                    DataObjectProp.FPhysicalType.FBaseDataType = (((PHYSICAL_TYPE)DataObjectPropChild.PHYSICAL_TYPE).BASE_DATA_TYPE.ToString());
+                    var displayRadix = ((PHYSICAL_TYPE)DataObjectPropChild.PHYSICAL_TYPE).DISPLAY_RADIX;
+                    // The display radix is set only when the physical type has one; otherwise
+                    // FDisplayRadix keeps its previous value.
+                    if (displayRadix.HasValue)
+                    {
+                        TPhysicalType physicalType = DataObjectProp.FPhysicalType;
+                        physicalType.FDisplayRadix = displayRadix.Value.ToString();
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Linear search by ID, so checking n units against a list of m costs about n×m
+        /// comparisons.
+        /// </summary>
+        private static bool UnitSpecListDefinedData(TUnitSpecs AUnitSpecs, string AID)
+        {
+            int i;
+            for (i = 0; i < AUnitSpecs.FUnitSpecList.Count; i++)
+            {
+                if (AUnitSpecs.FUnitSpecList[i].FID == AID)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Adds units not yet in ADstUnitSpecs; a null spec or a null UNITS adds nothing.
+        /// </summary>
+        public static void LoadUnitSpec(TUnitSpecs ADstUnitSpecs, UNIT_SPEC ASrcUnitSpec)
+        {
+            int i;
+            UNIT SrcUnits;
+            TUnitSpec DstUnit;
+
+            if (ASrcUnitSpec == null)
+            {
+                return;
+            }
+
+            if (ASrcUnitSpec.UNITS == null)
+            {
+                return;
+            }
+
+            for (i = 0; i < ASrcUnitSpec.UNITS.UNIT.Count; i++)
+            {
+                SrcUnits = ((UNIT)((UNITS)ASrcUnitSpec.UNITS).UNIT[i]);
+                if (!UnitSpecListDefinedData(ADstUnitSpecs, SrcUnits.ID))
+                {
+                    DstUnit = new TUnitSpec();
+                    ADstUnitSpecs.FUnitSpecList.Add(DstUnit);
+                    DstUnit.FDisplayName = (string)SrcUnits.DISPLAY_NAME;
+                    DstUnit.FID = (string)SrcUnits.ID;
+                    if (SrcUnits.LONG_NAME != null)
+                    {
+                        DstUnit.FLongName = (string)SrcUnits.LONG_NAME;
+                    }
+                    else
+                    {
+                        DstUnit.FLongName = "";
+                    }
+                    DstUnit.FShortName = (string)SrcUnits.SHORT_NAME;
+                }
+            }
+        }
+    }
+}

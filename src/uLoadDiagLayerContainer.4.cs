@@ -1,0 +1,84 @@
+namespace NormeRen
+{
+    public class uLoadDiagLayerContainer
+    {
+        public static void LoadEnvData(TEnvData tedt, odxLib.ENV_DATA edt)
+        {
+            int i;
+            TDiagPara lNewMetaInfo;
+            tedt.FID = edt.ID;
+            tedt.FShortName = edt.SHORT_NAME;
+            // A missing LONG_NAME is stored as an empty string so FLongName is never null.
+            if (edt.LONG_NAME != null)
+                tedt.FLongName = edt.LONG_NAME.ToString();
+            else
+                tedt.FLongName = "";
+            // Each PARAM becomes a new TDiagPara appended in source order; an empty PARAM list
+            // leaves FParams unchanged.
+            for (i = 0; i < edt.params_.PARAM.Count; i++)
+            {
+                lNewMetaInfo = new TDiagPara();
+                uLoadParameters.LoadDiagPara(lNewMetaInfo, edt.params_.PARAM[i]);
+                tedt.FParams.Add(lNewMetaInfo);
+            }
+        }
+
+        public static void LoadBaseVariants(TBaseVariants ADstBaseVariantsObj, odxLib.BASE_VARIANTS ABaseVariants)
+        {
+            int i;
+            odxLib.BASE_VARIANT lBV;
+            for (i = 0; i < ABaseVariants.BASE_VARIANT.Count; i++)
+            {
+                lBV = ABaseVariants.BASE_VARIANT[i];
+
+                // The first base variant whose ID is already in the list ends the whole load, so
+                // the variants after it are never added, even new ones.
+                if (ADstBaseVariantsObj.FBaseVariantList.Exists(delegate(TDiagServicePackage p) { return p.FID == lBV.ID; }))                    
+                    return;
+                
+                ADstBaseVariantsObj.FBaseVariantList.Add(
+                    new TDiagServicePackage(
+                        lBV.ID,
+                        lBV.SHORT_NAME,
+                        lBV.LONG_NAME != null ? lBV.LONG_NAME.ToString() : "",
+                        lBV.Semantic,
+                        lBV.CDD,
+                        lBV.REQUESTS,
+                        lBV.POS_RESPONSES,
+                        lBV.NEG_RESPONSES,
+                        lBV.DIAGMEMS,
+                        lBV.SDGS,
+                        lBV.DOP_REFS,
+                        lBV.DTC_REFS,
+                        lBV.STATIC_FIELDS,
+                        lBV.COMPARAM_REFS,
+                        lBV.DYN_DEFINED_SPECS,
+                        lBV.MUXS,
+                        lBV.SUB_COMPONENTS,
+                        null
+                        ));
+            }
+        }
+
+        public static void LoadDocRef(TDocRefDef ADocRef, odxLib.ODXLINK ASrcRef)
+        {
+            // With a null link the target keeps whatever values it already had.
+            if (ASrcRef == null)
+                return;
+
+            ADocRef.FIdRef = ASrcRef.ID_REF;
+
+            if (ASrcRef.DOCREF == null)
+                ADocRef.FDocRef = "";
+            else
+                ADocRef.FDocRef = ASrcRef.DOCREF;
+
+            // DOCTYPE is cast straight to EDocTypes; when absent the type becomes Undef and a
+            // missing DOCREF becomes an empty string.
+            if (ASrcRef.DOCTYPE != null)
+                ADocRef.FDocType = (EDocTypes)ASrcRef.DOCTYPE;
+            else
+                ADocRef.FDocType = EDocTypes.Undef;
+        }
+    }
+}
