@@ -8,7 +8,8 @@ namespace NormeRen
         /// The order of these members gives their integer values; reordering changes any stored or
         /// indexed values.
         /// </summary>
-        diagCodedTypeSTANDARD_LENGTH, diagCodedTypeLENGTH_KEY };
+        diagCodedTypeSTANDARD_LENGTH, diagCodedTypeLENGTH_KEY,
+        diagCodedTypeMIN_MAX_LENGTH, diagCodedTypeLEADING_LENGTH_INFO, diagCodedTypeUNKNOWN };
 
     /// <summary>
     /// Both lower and upper case spellings exist as separate members, so name lookups must match

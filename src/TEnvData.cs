@@ -1,8 +1,5 @@
-using odxLib220;
-using LinkItem;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using EdicPath;
 
 namespace NormeRen
 {

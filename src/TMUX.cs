@@ -1,5 +1,3 @@
-using odxLib220;
-using LinkItem;
 using System.Collections.Generic;
 using System.Windows.Forms;
 

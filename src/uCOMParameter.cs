@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using System.IO.Compression;
-using odxLib220;
 
 
 
@@ -18,7 +17,7 @@ namespace NormeRen
     /// 
     public class uCOMParameter : System.Windows.Forms.UserControl
     {
-        private odxLib220.TComparamSpec mComparamSpec;
+        private TComparamSpec mComparamSpec;
         private enum touchTouch { other, comparamSpecsTree, comparamSpecTree, comparamTree, dataObjPropTree, unitSpecTree };
         private touchTouch ltouch;
         private List<string> columnHeader_ComparamSpecs = new List<string>() { "ShortName", "LongName", "Description" };

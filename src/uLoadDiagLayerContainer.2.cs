@@ -23,7 +23,7 @@ namespace NormeRen
                 DataObjectPropChild = ADATA_OBJECT_PROPS.DATA_OBJECT_PROP[i];
                 // The check also sees entries added earlier in this loop, so a repeated ID inside
                 // one source is added only once.
-                if (!DataObjectPropListDefinedData(ADataObjectProps, DataObjectPropChild.ID))
+                if (!CheckExisting(ADataObjectProps, DataObjectPropChild.ID))
                 {
                     DataObjectProp = new TDataObjectProp();
                     // The object is added to the list before its fields are set, so a failure
@@ -44,8 +44,8 @@ namespace NormeRen
                     // Must follow LoadDiagCodedType, because the conversion method is given the
                     // coded base data type that call fills in.
                     LoadCompuMethod(DataObjectProp.FCompMethod, DataObjectPropChild.COMPU_METHOD, DataObjectProp.FDiagCodedType.FBaseDataType);
-                    LoadInternalConstr(DataObjectProp.FInternalConstr, DataObjectPropChild.INTERNAL_CONSTR);
-                    DataObjectProp.FPhysicalType.FBaseDataType = (((PHYSICAL_TYPE)DataObjectPropChild.PHYSICAL_TYPE).BASE_DATA_TYPE.ToString());
+                    LoadConstraint(DataObjectProp.FInternalConstr, DataObjectPropChild.INTERNAL_CONSTR);
+                    DataObjectProp.FPhysicalType.FBaseDataType = uOdxGlobal.ToPhysicalDataType(((PHYSICAL_TYPE)DataObjectPropChild.PHYSICAL_TYPE).BASE_DATA_TYPE);
                     var displayRadix = ((PHYSICAL_TYPE)DataObjectPropChild.PHYSICAL_TYPE).DISPLAY_RADIX;
                     // The display radix is set only when the physical type has one; otherwise
                     // FDisplayRadix keeps its previous value.

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using odxLib;
 using TSCommonObjs220;
-using FrcTabEditLib220;
 
 
 namespace NormeRen
@@ -62,8 +61,8 @@ namespace NormeRen
       // The long name passed in is stored as the inherited value of the spec itself, not taken
       // from the source section.
       ADstDiagDictionarySpc.FInherited = ALongName;
-      ADstDiagDictionarySpc.FDTC_DOPs.Assign(ASrcDiagDictionarySpec.DTCDOPS);
-      ADstDiagDictionarySpc.FDataObjectProps.Assign(ASrcDiagDictionarySpec.DATA_OBJECT_PROPS);
+      LoadDTCDops(ADstDiagDictionarySpc.FDTC_DOPs, ASrcDiagDictionarySpec.DTC_DOPS);
+      LoadDataObjectProps(ADstDiagDictionarySpc.FDataObjectProps, ASrcDiagDictionarySpec.DATA_OBJECT_PROPS);
 
       // Each collection below is optional in the source: a missing container gives a loop count of
       // zero, so an absent section yields an empty list rather than an error.
@@ -72,7 +71,7 @@ namespace NormeRen
         lSrcStructure = ASrcDiagDictionarySpec.STRUCTURES.STRUCTURE[i];
         
         lDstDataStructure = new TDataStructure();
-        lDstDataStructure.FShortName = lSrcStructure.ShortName;
+        lDstDataStructure.FShortName = lSrcStructure.SHORT_NAME;
         lDstDataStructure.FID = lSrcStructure.ID;
         // Long names are passed through AppPT.qPTF only when present; an absent name becomes an
         // empty string without that call.
@@ -89,23 +88,23 @@ namespace NormeRen
           lDstDataStructure.FByteSize = lDiagLayerMaxNrOfItems.Value;
         }
         
-        for (j = 0; j < (null != lSrcStructure.PARAMS ? lSrcStructure.PARAMS.PARAM.Count : 0); j++)
+        for (j = 0; j < (null != lSrcStructure.params_ ? lSrcStructure.params_.PARAM.Count : 0); j++)
         {
           lDstDiagPara = new TDiagPara();
-          lDstDiagPara.Assign(lSrcStructure.PARAMS.PARAM[j]);
+          LoadParams(lDstDiagPara, lSrcStructure.params_.PARAM[j]);
           lDstDataStructure.FParams.Add(lDstDiagPara);
         }
         ADstDiagDictionarySpc.FDataStructs.FDataStructureList.Add(lDstDataStructure);
       }
 
-      ADstDiagDictionarySpc.FUnitSpecs.Assign(ASrcDiagDictionarySpec.UNIT_SPECS);
+      LoadUnitSpec(ADstDiagDictionarySpc.FUnitSpecs, ASrcDiagDictionarySpec.UNIT_SPEC);
       
       for (k = 0; k < (null != ASrcDiagDictionarySpec.END_OF_PDU_FIELDS ? ASrcDiagDictionarySpec.END_OF_PDU_FIELDS.END_OF_PDU_FIELD.Count : 0); k++)
       {
         lSrcEndOfPDUField = ASrcDiagDictionarySpec.END_OF_PDU_FIELDS.END_OF_PDU_FIELD[k];
         lDstEndOfPDUField = new TEndOfPDUField();
         lDstEndOfPDUField.FID = lSrcEndOfPDUField.ID;
-        lDstEndOfPDUField.FShortName = lSrcEndOfPDUField.ShortName;
+        lDstEndOfPDUField.FShortName = lSrcEndOfPDUField.SHORT_NAME;
         // Missing minimum and maximum item counts both become 0, so a maximum of 0 here may mean
         // the source gave no limit.
         if (lSrcEndOfPDUField.MIN_NUMBER_OF_ITEMS != null)
@@ -127,10 +126,10 @@ namespace NormeRen
         // Unlike structures, the empty fallback here still goes through AppPT.qPTF, so the stored
         // name is whatever that call returns for an empty string.
         lDstEndOfPDUField.FLongName = AppPT.qPTF(null != lSrcEndOfPDUField.LONG_NAME ? lSrcEndOfPDUField.LONG_NAME.ToString() : "");
-        // DopSNRef and FBasicStructRef receive the same trimmed basic structure reference; the
-        // field has no separate data object property reference of its own.
-        lDstEndOfPDUField.DopSNRef = (null != lSrcEndOfPDUField.BASIC_STRUCTURE_REF) ? lSrcEndOfPDUField.BASIC_STRUCTURE_REF.DocRef.Trim() : "";
-        lDstEndOfPDUField.FBasicStructRef = (null != lSrcEndOfPDUField.BASIC_STRUCTURE_REF) ? lSrcEndOfPDUField.BASIC_STRUCTURE_REF.DocRef.Trim() : "";
+        // DopSNRef and FBasicStructRef both receive the basic structure reference, DopSNRef as its
+        // trimmed ID; the field has no separate data object property reference of its own.
+        lDstEndOfPDUField.DopSNRef = (null != lSrcEndOfPDUField.BASIC_STRUCTURE_REF) ? lSrcEndOfPDUField.BASIC_STRUCTURE_REF.ID_REF.Trim() : "";
+        LoadDocRef(lDstEndOfPDUField.FBasicStructRef, lSrcEndOfPDUField.BASIC_STRUCTURE_REF);
         ADstDiagDictionarySpc.FEndOfPDUFields.FEndOfPDUFieldList.Add(lDstEndOfPDUField);
       }
 
@@ -138,25 +137,25 @@ namespace NormeRen
       {
         lSrcMUX = ASrcDiagDictionarySpec.MUXS.MUX[ii];
         lDstMux = new TMux();
-        lDstMux.FShortName = lSrcMUX.ShortName;
+        lDstMux.FShortName = lSrcMUX.SHORT_NAME;
         lDstMux.FID = lSrcMUX.ID;
         lDstMux.FLongName = AppPT.qPTF(null != lSrcMUX.LONG_NAME ? lSrcMUX.LONG_NAME.ToString() : "");
-        // A default case is only copied when present, but once it is, its structure reference and
-        // data object property reference are both read without null checks, so a default case
-        // lacking either one throws.
+        // A default case is only copied when present, but once it is, its data object property
+        // reference is read without a null check, so a default case lacking one throws; a missing
+        // structure reference leaves FStrctureRef empty.
         if (lSrcMUX.DEFAULT_CASE != null)
         {
-          lDstMux.FDefaultCase.FStrctureRef = lSrcMUX.DEFAULT_CASE.STRUCTURE_REF.DocRef;
-          lDstMux.FDefaultCase.FDopSNRef = lSrcMUX.DEFAULT_CASE.DATA_OBJECT_PROP_REF.DocRef;
-          lDstMux.FDefaultCase.FShortName = lSrcMUX.DEFAULT_CASE.ShortName;
+          LoadDocRef(lDstMux.FDefaultCase.FStrctureRef, lSrcMUX.DEFAULT_CASE.STRUCTURE_REF);
+          lDstMux.FDefaultCase.FDopSNRef = lSrcMUX.DEFAULT_CASE.DATA_OBJECT_PROP_REF.ID_REF;
+          lDstMux.FDefaultCase.FShortName = lSrcMUX.DEFAULT_CASE.SHORT_NAME;
           lDstMux.FDefaultCase.FLongName = null != lSrcMUX.DEFAULT_CASE.LONG_NAME ? AppPT.qPTF(lSrcMUX.DEFAULT_CASE.LONG_NAME.ToString()) : "";
         }
         
         if (lSrcMUX.SWITCH_KEY != null)
         {          
-          // The byte structure reference is read without a null check whenever a switch key
-          // exists. A missing bit position is stored as 0, the same value as an explicit bit 0.
-          lDstMux.FSwitchKey.FByteStructRef = lSrcMUX.SWITCH_KEY.BYTE_STRUCTURE_REF.DocRef;
+          // The data object property reference is copied whenever a switch key exists. A missing
+          // bit position is stored as 0, the same value as an explicit bit 0.
+          LoadDocRef(lDstMux.FSwitchKey.FDopRef, lSrcMUX.SWITCH_KEY.DATA_OBJECT_PROP_REF);
           if (lSrcMUX.SWITCH_KEY.BIT_POSITION != null)
           {
             lDstMux.FSwitchKey.FBitPosition = lSrcMUX.SWITCH_KEY.BIT_POSITION.Value;
@@ -172,16 +171,16 @@ namespace NormeRen
         for (m = 0; m < (null != lSrcMUX.CASES ? lSrcMUX.CASES.case_.Count : 0); m++)
         {
           lDstCase = new TCase();          
-          lDstCase.FShortName = lSrcMUX.CASES.case_[m].ShortName;
+          lDstCase.FShortName = lSrcMUX.CASES.case_[m].SHORT_NAME;
           lDstCase.FLongName = null != lSrcMUX.CASES.case_[m].LONG_NAME ? AppPT.qPTF(lSrcMUX.CASES.case_[m].LONG_NAME.ToString()) : "";
           // Lower and upper limits are required on every case: each is converted to a string with
-          // no null check. The structure and data object property references below are optional
-          // and fall back to empty strings.
+          // no null check. The structure and data object property references below are optional:
+          // a missing one leaves FStrctureRef empty or gives an empty FDopSNRef.
           lDstCase.FLowerLimit = (string)lSrcMUX.CASES.case_[m].LOWER_LIMIT.ToString();
           lDstCase.FUpperLimit = (string)lSrcMUX.CASES.case_[m].UPPER_LIMIT.ToString();
 
-          lDstCase.FStrctureRef = null != lSrcMUX.CASES.case_[m].STRUCTURE_REF ? lSrcMUX.CASES.case_[m].STRUCTURE_REF.DocRef : "";
-          lDstCase.FDopSNRef = null != lSrcMUX.CASES.case_[m].DATA_OBJECT_PROP_REF ? lSrcMUX.CASES.case_[m].DATA_OBJECT_PROP_REF.DocRef : "";
+          LoadDocRef(lDstCase.FStrctureRef, lSrcMUX.CASES.case_[m].STRUCTURE_REF);
+          lDstCase.FDopSNRef = null != lSrcMUX.CASES.case_[m].DATA_OBJECT_PROP_REF ? lSrcMUX.CASES.case_[m].DATA_OBJECT_PROP_REF.ID_REF : "";
           lDstMux.FCases.Add(lDstCase);
         }
 
@@ -193,13 +192,13 @@ namespace NormeRen
         lSrcDynamic_Length_Field = ASrcDiagDictionarySpec.DYNAMIC_LENGTH_FIELDS.DYNAMIC_LENGTH_FIELD[n];
         lDstDynamic_Lenght_Field = new TDynamicLengthField();
         lDstDynamic_Lenght_Field.FID = lSrcDynamic_Length_Field.ID;
-        lDstDynamic_Lenght_Field.FShortName = lSrcDynamic_Length_Field.ShortName;
+        lDstDynamic_Lenght_Field.FShortName = lSrcDynamic_Length_Field.SHORT_NAME;
         lDstDynamic_Lenght_Field.FLongName =  AppPT.qPTF(null != lSrcDynamic_Length_Field.LONG_NAME ? lSrcDynamic_Length_Field.LONG_NAME.ToString() : "");
         // DETERMINE_NUMBER_OF_ITEMS is treated as mandatory; its byte position is read directly,
         // and only its data object property reference is optional.
         lDstDynamic_Lenght_Field.FOffSet = lSrcDynamic_Length_Field.OFFSET; lDstDynamic_Lenght_Field.FDetermineNumberOfItems.FBytePosition = lSrcDynamic_Length_Field.DETERMINE_NUMBER_OF_ITEMS.BYTE_POSITION;
-        lDstDynamic_Lenght_Field.FDopSNRef = (null !=lSrcDynamic_Length_Field.DETERMINE_NUMBER_OF_ITEMS.DATA_OBJECT_PROP_SNREF) ? lSrcDynamic_Length_Field.DETERMINE_NUMBER_OF_ITEMS.DATA_OBJECT_PROP_SNREF.DocRef.Trim() : "";
-        lDstDynamic_Lenght_Field.FBasicStructRef = (null != lSrcDynamic_Length_Field.BASIC_STRUCTURE_REF) ? lSrcDynamic_Length_Field.BASIC_STRUCTURE_REF.DocRef.Trim() : "";
+        lDstDynamic_Lenght_Field.FDopSNRef = (null !=lSrcDynamic_Length_Field.DETERMINE_NUMBER_OF_ITEMS.DATA_OBJECT_PROP_SNREF) ? lSrcDynamic_Length_Field.DETERMINE_NUMBER_OF_ITEMS.DATA_OBJECT_PROP_SNREF.SHORT_NAME.Trim() : "";
+        LoadDocRef(lDstDynamic_Lenght_Field.FBasicStructRef, lSrcDynamic_Length_Field.BASIC_STRUCTURE_REF);
         ADstDiagDictionarySpc.FDynamicLengthFields.FDynamicLengthFieldList.Add(lDstDynamic_Lenght_Field);
       }
 
@@ -207,10 +206,11 @@ namespace NormeRen
       {
         lSrcTable = ASrcDiagDictionarySpec.TABLES.TABLE[jj];
         lDstTable = new TTable();
-        lDstTable.FShortName = lSrcTable.ShortName;
+        lDstTable.FShortName = lSrcTable.SHORT_NAME;
         lDstTable.FID = lSrcTable.ID;
-        // The key data object property is copied as it stands, with no null fallback.
-        lDstTable.FKey = lSrcTable.KEY_DOP;
+        // The key data object property reference is copied as it stands; without one the
+        // reference keeps its empty values.
+        LoadDocRef(lDstTable.FKeyDOPRef, lSrcTable.KEY_DOP_REF);
         lDstTable.FLongName = AppPT.qPTF(lSrcTable.LONG_NAME != null ? lSrcTable.LONG_NAME.ToString() : "");
 
         // Each choice entry may hold an inline row, a row reference, or both; each part that is
@@ -223,20 +223,20 @@ namespace NormeRen
           {
             lDstTableRow = new TTableRow();
             lDstTableRow.FID = lSrc_Table_ChoiceA.TABLE_ROW.ID;
-            lDstTableRow.FShortName = lSrc_Table_ChoiceA.TABLE_ROW.ShortName;
+            lDstTableRow.FShortName = lSrc_Table_ChoiceA.TABLE_ROW.SHORT_NAME;
             lDstTableRow.FLongName = null != lSrc_Table_ChoiceA.TABLE_ROW.LONG_NAME ? AppPT.qPTF(lSrc_Table_ChoiceA.TABLE_ROW.LONG_NAME.ToString()) : "";
-            lDstTableRow.FStructureRef = null != lSrc_Table_ChoiceA.TABLE_ROW.STRUCTURE_REF ? lSrc_Table_ChoiceA.TABLE_ROW.STRUCTURE_REF.DocRef : "";
+            LoadDocRef(lDstTableRow.FStructureRef, lSrc_Table_ChoiceA.TABLE_ROW.STRUCTURE_REF);
             // The row key is cast straight to string, so a null key stays null instead of becoming
             // empty like the other fields.
             lDstTableRow.FKey = (string)lSrc_Table_ChoiceA.TABLE_ROW.KEY;
-            lDstTableRow.FSNRef = null != lSrc_Table_ChoiceA.TABLE_ROW.DATA_OBJECT_PROP_SNREF ? lSrc_Table_ChoiceA.TABLE_ROW.DATA_OBJECT_PROP_SNREF.DocRef : "";
+            lDstTableRow.FSNRef = null != lSrc_Table_ChoiceA.TABLE_ROW.DATA_OBJECT_PROP_SNREF ? lSrc_Table_ChoiceA.TABLE_ROW.DATA_OBJECT_PROP_SNREF.SHORT_NAME : "";
             lDstTable.FTableRows.Add(lDstTableRow);
           }
 
           if (null != lSrc_Table_ChoiceA.TABLE_ROW_REF)
           {
             lDstDocRefDef = new TDocRefDef();
-            lDstDocRefDef.FInherited = lSrc_Table_ChoiceA.TABLE_ROW_REF;
+            LoadDocRef(lDstDocRefDef, lSrc_Table_ChoiceA.TABLE_ROW_REF);
             lDstTable.FTableRowRefs.Add(lDstDocRefDef);
           }
         }
@@ -248,17 +248,17 @@ namespace NormeRen
       {
         lSrcEnv_Data_Desc = ASrcDiagDictionarySpec.ENV_DATA_DESCS.ENV_DATA_DESC[oo];
         lDstEnvDataDesc = new TEnvDataDesc();
-        lDstEnvDataDesc.FShortName = lSrcEnv_Data_Desc.ShortName;
+        lDstEnvDataDesc.FShortName = lSrcEnv_Data_Desc.SHORT_NAME;
         lDstEnvDataDesc.FLongName = null != lSrcEnv_Data_Desc.LONG_NAME ? AppPT.qPTF(lSrcEnv_Data_Desc.LONG_NAME.ToString()) : "";
         lDstEnvDataDesc.FID = lSrcEnv_Data_Desc.ID;
         // The parameter short-name reference is required on every environment data description and
         // is read without a null check.
-        lDstEnvDataDesc.FParamSNRef = lSrcEnv_Data_Desc.PARAM_SNREF.DocRef;
+        lDstEnvDataDesc.FParamSNRef = lSrcEnv_Data_Desc.PARAM_SNREF.SHORT_NAME;
         for (pp = 0; pp < (lSrcEnv_Data_Desc.ENV_DATA_REFS != null ? lSrcEnv_Data_Desc.ENV_DATA_REFS.ENV_DATA_REF.Count : 0); pp++)
         {
           lDst_DocRefDef = new TDocRefDef();
           // Environment data references are wrapped one by one, keeping their source order.
-          lDst_DocRefDef.FInherited = lSrcEnv_Data_Desc.ENV_DATA_REFS.ENV_DATA_REF[pp];
+          LoadDocRef(lDst_DocRefDef, lSrcEnv_Data_Desc.ENV_DATA_REFS.ENV_DATA_REF[pp]);
           lDstEnvDataDesc.FEnvDataRefs.Add(lDst_DocRefDef);
         }
 
@@ -269,8 +269,8 @@ namespace NormeRen
       {
         lSrcEnv_Data = ASrcDiagDictionarySpec.ENV_DATAS.ENV_DATA[qq];
         lDstEnvData = new TEnvData();
-        // Environment data entries are copied whole through Assign instead of field by field.
-        lDstEnvData.Assign(lSrcEnv_Data);
+        // Environment data entries are copied whole through LoadEnvData instead of field by field.
+        LoadEnvData(lDstEnvData, lSrcEnv_Data);
 
         ADstDiagDictionarySpc.FEnvDatas.FEnvDataList.Add(lDstEnvData);
       }

@@ -1,6 +1,6 @@
 namespace NormeRen
 {
-    public class uLoadDiagLayerContainer
+    public partial class uLoadDiagLayerContainer
     {
         public static void LoadEnvData(TEnvData tedt, odxLib.ENV_DATA edt)
         {
@@ -18,7 +18,7 @@ namespace NormeRen
             for (i = 0; i < edt.params_.PARAM.Count; i++)
             {
                 lNewMetaInfo = new TDiagPara();
-                uLoadParameters.LoadDiagPara(lNewMetaInfo, edt.params_.PARAM[i]);
+                LoadParams(lNewMetaInfo, edt.params_.PARAM[i]);
                 tedt.FParams.Add(lNewMetaInfo);
             }
         }
@@ -36,27 +36,7 @@ namespace NormeRen
                 if (ADstBaseVariantsObj.FBaseVariantList.Exists(delegate(TDiagServicePackage p) { return p.FID == lBV.ID; }))                    
                     return;
                 
-                ADstBaseVariantsObj.FBaseVariantList.Add(
-                    new TDiagServicePackage(
-                        lBV.ID,
-                        lBV.SHORT_NAME,
-                        lBV.LONG_NAME != null ? lBV.LONG_NAME.ToString() : "",
-                        lBV.Semantic,
-                        lBV.CDD,
-                        lBV.REQUESTS,
-                        lBV.POS_RESPONSES,
-                        lBV.NEG_RESPONSES,
-                        lBV.DIAGMEMS,
-                        lBV.SDGS,
-                        lBV.DOP_REFS,
-                        lBV.DTC_REFS,
-                        lBV.STATIC_FIELDS,
-                        lBV.COMPARAM_REFS,
-                        lBV.DYN_DEFINED_SPECS,
-                        lBV.MUXS,
-                        lBV.SUB_COMPONENTS,
-                        null
-                        ));
+                ADstBaseVariantsObj.FBaseVariantList.Add(CreateDiagServicePackage(lBV.ID, lBV.SHORT_NAME, (lBV.LONG_NAME != null) ? lBV.LONG_NAME.PrimitiveValue : "", lBV.SDGS, lBV.ADMIN_DATA, lBV.FUNCT_CLASSS, lBV.COMPANY_DATAS, lBV.DIAG_DATA_DICTIONARY_SPEC, lBV.DIAG_COMMS, lBV.REQUESTS, lBV.POS_RESPONSES, lBV.NEG_RESPONSES, lBV.GLOBAL_NEG_RESPONSES, lBV.COMPARAM_REFS, lBV.IMPORT_REFS, lBV.PARENT_REFS, null));
             }
         }
 

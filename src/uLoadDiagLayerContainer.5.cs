@@ -47,9 +47,9 @@ namespace NormeRen
 						ATpdObj.FLongName = "";
 					}
 					ATpdObj.FSemantic = coded_CONST.SEMANTIC;
-					// CODED_VALUE arrives as text and is stored as a float through
-					// DataUtils.StringToFloat.
-					ATpdObj.FCodedValue = DataUtils.StringToFloat(coded_CONST.CODED_VALUE);
+					// CODED_VALUE arrives as text, is read through DataUtils.StringToFloat and
+					// stored as a whole number.
+					ATpdObj.FCodedValue = (int)DataUtils.StringToFloat(coded_CONST.CODED_VALUE);
 					if (coded_CONST.BYTE_POSITION != null)
 					{
 						ATpdObj.FBytePosition = coded_CONST.BYTE_POSITION.Value;
@@ -258,7 +258,7 @@ namespace NormeRen
 					ATpdObj.FCodedType.FBitMask = "";
 					ATpdObj.FCodedType.FIsMotorola = true;
 					ATpdObj.FCodedType.FLengthKeyRef.FIdRef = "";
-					ATpdObj.FCodedType.FXSIType = EDIAGCODEDTYPE.STANDARD_LENGTH_TYPE;
+					ATpdObj.FCodedType.FXSIType = EDIAGCODEDTYPE.diagCodedTypeSTANDARD_LENGTH;
 					return;
 				}
 				case "LENGTH_KEY":

@@ -51,7 +51,7 @@ namespace NormeRen
 
             //============================ Get Computation Method Type
 
-            ADstCompMethod.FCategory = ASrcCompMethod.CATEGORY;
+            ADstCompMethod.FCategory = (TCompType)ASrcCompMethod.CATEGORY;
             // The category read from the file decides which of the branches below fills
             // FCompuInternlToPhys.
             vCompMethodType = ADstCompMethod.FCategory;
@@ -111,7 +111,7 @@ namespace NormeRen
 
                         // Byte field and string base types take their limits down a separate path
                         // from numeric types, and land as whole numbers rather than doubles.
-                        if (ABaseDataType == EBaseDataType.A_BYTEFILED ||
+                        if (ABaseDataType == EBaseDataType.A_BYTEFIELD ||
                             ABaseDataType == EBaseDataType.A_ASCIISTRING ||
                             ABaseDataType == EBaseDataType.A_UNICODE2STRING ||
                             ABaseDataType == EBaseDataType.A_UTF8STRING)
@@ -160,7 +160,7 @@ namespace NormeRen
 
                         CompuScale = ASrcCompMethod.COMPU_INTERNAL_TO_PHYS.COMPU_SCALES.COMPU_SCALE[vz];
 
-                        if (ABaseDataType == EBaseDataType.A_BYTEFILED ||
+                        if (ABaseDataType == EBaseDataType.A_BYTEFIELD ||
                             ABaseDataType == EBaseDataType.A_ASCIISTRING ||
                             ABaseDataType == EBaseDataType.A_UNICODE2STRING ||
                             ABaseDataType == EBaseDataType.A_UTF8STRING)
@@ -258,7 +258,7 @@ namespace NormeRen
 
                 if (LikeString(vTipeElemen, ERuntimeTypeStr.EDDS_CDA_STANDARD_LENGTH_TYPEId))
                 {
-                    ADiagCodedTypeObject.FXSIType = EDIAGCODEDTYPE.STANDARD_LENGTH_TYPE;
+                    ADiagCodedTypeObject.FXSIType = EDIAGCODEDTYPE.diagCodedTypeSTANDARD_LENGTH;
                     vSLT = (odxLib.STANDARD_LENGTH_TYPE)ADiagCodedType;
 
                     if (vSLT.IS_HIGHLOW_BYTE_ORDER != null)
@@ -272,12 +272,12 @@ namespace NormeRen
                     if (vSLT.BASE_TYPE_ENCODING != null)
                     {
                         vEnc = vSLT.BASE_TYPE_ENCODING;
-                        ADiagCodedTypeObject.FBaseTypeEncoding = vEnc.Value;
+                        ADiagCodedTypeObject.FBaseTypeEncoding = (FENCODING)vEnc.Value;
                     }
                     else
                         ADiagCodedTypeObject.FBaseTypeEncoding = FENCODING.NONE;
 
-                    ADiagCodedTypeObject.FBaseDataType = vSLT.BASE_DATA_TYPE;
+                    ADiagCodedTypeObject.FBaseDataType = ToBaseDataType(vSLT.BASE_DATA_TYPE);
                     ADiagCodedTypeObject.FBitLength = vSLT.BIT_LENGTH;
 
                     if (vSLT.BIT_MASK != null)
@@ -289,18 +289,18 @@ namespace NormeRen
                 else
                     if (LikeString(vTipeElemen, ERuntimeTypeStr.EDDS_CDA_MIN_MAX_LENGTH_TYPEId))
                 {
-                    ADiagCodedTypeObject.FXSIType = EDIAGCODEDTYPE.MIN_MAX_LENGTH_TYPE;
+                    ADiagCodedTypeObject.FXSIType = EDIAGCODEDTYPE.diagCodedTypeMIN_MAX_LENGTH;
                     vMMLT = (odxLib.MIN_MAX_LENGTH_TYPE)ADiagCodedType;
 
                     if (vMMLT.BASE_TYPE_ENCODING != null)
                     {
                         vEnc = vMMLT.BASE_TYPE_ENCODING;
-                        ADiagCodedTypeObject.FBaseTypeEncoding = vEnc.Value;
+                        ADiagCodedTypeObject.FBaseTypeEncoding = (FENCODING)vEnc.Value;
                     }
                     else
                         ADiagCodedTypeObject.FBaseTypeEncoding = FENCODING.NONE;
 
-                    ADiagCodedTypeObject.FBaseDataType = vMMLT.BASE_DATA_TYPE;
+                    ADiagCodedTypeObject.FBaseDataType = ToBaseDataType(vMMLT.BASE_DATA_TYPE);
                     ADiagCodedTypeObject.FMinLength = vMMLT.MIN_LENGTH;
 
                     if (vMMLT.MAX_LENGTH != null)
@@ -325,17 +325,17 @@ namespace NormeRen
                     if (LikeString(vTipeElemen, ERuntimeTypeStr.EDDS_CDA_PARAM_LENGTH_INFO_TYPEId))
                 {
                     vPLIT = (odxLib.PARAM_LENGTH_INFO_TYPE)ADiagCodedType;
-                    ADiagCodedTypeObject.FXSIType = EDIAGCODEDTYPE.PARAM_LENGTH_INFO_TYPE;
+                    ADiagCodedTypeObject.FXSIType = EDIAGCODEDTYPE.diagCodedTypePARAM_LENGTH_INFO;
 
                     if (vPLIT.BASE_TYPE_ENCODING != null)
                     {
                         vEnc = vPLIT.BASE_TYPE_ENCODING;
-                        ADiagCodedTypeObject.FBaseTypeEncoding = vEnc.Value;
+                        ADiagCodedTypeObject.FBaseTypeEncoding = (FENCODING)vEnc.Value;
                     }
                     else
                         ADiagCodedTypeObject.FBaseTypeEncoding = FENCODING.NONE;
 
-                    ADiagCodedTypeObject.FBaseDataType = vPLIT.BASE_DATA_TYPE;
+                    ADiagCodedTypeObject.FBaseDataType = ToBaseDataType(vPLIT.BASE_DATA_TYPE);
 
                     if (vPLIT.IS_HIGHLOW_BYTE_ORDER != null)
                     {
@@ -348,7 +348,7 @@ namespace NormeRen
                     // The length key link is only resolved when the reference exists, and
                     // FLengthKeyRef is filled in place.
                     if (vPLIT.LENGTH_KEY_REF != null)
-                        LoadOdxLink(ADiagCodedTypeObject.FLengthKeyRef, vPLIT.LENGTH_KEY_REF);
+                        LoadDocRef(ADiagCodedTypeObject.FLengthKeyRef, vPLIT.LENGTH_KEY_REF);
 
                     return;
                 }
@@ -356,18 +356,18 @@ namespace NormeRen
                     if (LikeString(vTipeElemen, ERuntimeTypeStr.EDDS_CDA_LEADING_LENGTH_INFO_TYPEId))
                 {
                     //1-8-3 Leading Dimensions================
-                    ADiagCodedTypeObject.FXSIType = EDIAGCODEDTYPE.LEADING_LENGTH_INFO_TYPE;
+                    ADiagCodedTypeObject.FXSIType = EDIAGCODEDTYPE.diagCodedTypeLEADING_LENGTH_INFO;
                     vLLIT = (odxLib.LEADING_LENGTH_INFO_TYPE)ADiagCodedType;
 
                     if (vLLIT.BASE_TYPE_ENCODING != null)
                     {
                         vEnc = vLLIT.BASE_TYPE_ENCODING;
-                        ADiagCodedTypeObject.FBaseTypeEncoding = vEnc.Value;
+                        ADiagCodedTypeObject.FBaseTypeEncoding = (FENCODING)vEnc.Value;
                     }
                     else
                         ADiagCodedTypeObject.FBaseTypeEncoding = FENCODING.NONE;
 
-                    ADiagCodedTypeObject.FBaseDataType = vLLIT.BASE_DATA_TYPE;
+                    ADiagCodedTypeObject.FBaseDataType = ToBaseDataType(vLLIT.BASE_DATA_TYPE);
                     // The leading length kind takes BIT_LENGTH like the standard kind. The min-max
                     // and param kinds do not set it.
                     ADiagCodedTypeObject.FBitLength = vLLIT.BIT_LENGTH;
@@ -385,7 +385,7 @@ namespace NormeRen
                 }
                 else
                     //Additional
-                    ADiagCodedTypeObject.FXSIType = EDIAGCODEDTYPE.UNKNOWN_DIAGCODEDTYPE;
+                    ADiagCodedTypeObject.FXSIType = EDIAGCODEDTYPE.diagCodedTypeUNKNOWN;
                 return;
             }
         }

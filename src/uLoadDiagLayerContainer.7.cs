@@ -43,7 +43,7 @@ namespace NormeRen
 
                     // The duplicate check runs before any child data is loaded, so a skipped entry
                     // adds nothing to the target's company, admin or dictionary data.
-                    if (ADstECUSharedDatasObj.checkExisting(vECUSharedData.ID))
+                    if (ADstECUSharedDatasObj.CheckExisting(vECUSharedData.ID))
                         continue;
 
                     vTSharedData = new TECUSharedData();
@@ -122,7 +122,7 @@ namespace NormeRen
 
                     // PHYSICAL_TYPE and, below, DTCS are used without a null check, so each DOP
                     // must carry both.
-                    vTDTCDop.FPhysicalType.FBaseDataType = vDTCDop.PHYSICAL_TYPE.BASE_DATA_TYPE;
+                    vTDTCDop.FPhysicalType.FBaseDataType = uOdxGlobal.ToPhysicalDataType(vDTCDop.PHYSICAL_TYPE.BASE_DATA_TYPE);
                     // The radix is optional. When it is absent the display radix is stored as ""
                     // rather than null, and when it is present the enum member's name is stored.
                     vRX = vDTCDop.PHYSICAL_TYPE.DISPLAY_RADIX;
@@ -191,8 +191,8 @@ namespace NormeRen
 
         /// <summary>
         /// Adds one TDiagServicePackage per protocol whose ID the target does not already hold.
-        /// AProtocols is not null-checked. The constructor receives the source's child collections
-        /// and flags as they are, with only the long name replaced by "" when absent.
+        /// AProtocols is not null-checked. The package is built from the source's child collections
+        /// and its comparam spec reference, with only the long name replaced by "" when absent.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void LoadProtocol(TProtocols ADstProtocolObj, odxLib.PROTOCOLS AProtocols)
@@ -206,26 +206,10 @@ namespace NormeRen
                 {
                     vProtocol = AProtocols.PROTOCOL[i];
 
-                    if (ADstProtocolObj.checkExisting(vProtocol.ID))
+                    if (ADstProtocolObj.CheckExisting(vProtocol.ID))
                         continue;
 
-                    ADstProtocolObj.FProtocolList.Add(new TDiagServicePackage(vProtocol.ID,
-                                                                               vProtocol.SHORT_NAME,
-                                                                               (vProtocol.LONG_NAME != null) ? vProtocol.LONG_NAME.PrimitiveValue : "",
-                                                                               vProtocol.DESC,
-                                                                               vProtocol.HAS_RESOURCE,
-                                                                               vProtocol.IS_EXECUTABLE,
-                                                                               vProtocol.IS_UPDATEABLE,
-                                                                               vProtocol.USES_SYSTEM,
-                                                                               vProtocol.DESTINATION,
-                                                                               vProtocol.PROTOCOL_TYPE,
-                                                                               vProtocol.RELATED_DIAG_COMM_REFS,
-                                                                               vProtocol.PARENT_DIAGNOSTIC_LAYERS,
-                                                                               vProtocol.COMPARAM_SUBSET_REFS,
-                                                                               vProtocol.STATE_CHARTS,
-                                                                               vProtocol.DIAG_DATA_DICTIONARY_SPEC,
-                                                                               vProtocol.DIAG_COMMS,
-                                                                               vProtocol.ADDITIONAL_AUDIENCES));
+                    ADstProtocolObj.FProtocolList.Add(CreateDiagServicePackage(vProtocol.ID, vProtocol.SHORT_NAME, (vProtocol.LONG_NAME != null) ? vProtocol.LONG_NAME.PrimitiveValue : "", vProtocol.SDGS, vProtocol.ADMIN_DATA, vProtocol.FUNCT_CLASSS, vProtocol.COMPANY_DATAS, vProtocol.DIAG_DATA_DICTIONARY_SPEC, vProtocol.DIAG_COMMS, vProtocol.REQUESTS, vProtocol.POS_RESPONSES, vProtocol.NEG_RESPONSES, vProtocol.GLOBAL_NEG_RESPONSES, vProtocol.COMPARAM_REFS, vProtocol.IMPORT_REFS, vProtocol.PARENT_REFS, vProtocol.COMPARAM_SPEC_REF));
                 }
 
             } while (false);

@@ -7,7 +7,6 @@
  * NullReferenceException at the member access. No helper keeps state, so call order between them
  * does not matter.
  */
-using singleton;
 using NormeRen;
 
 using System;
@@ -15,12 +14,9 @@ using System.Collections.Generic;
 
 
 using odxLib;
-using odxLib.Interpreter;
 using odxLib.Enumerations;
 
-using LiquidTechnologies;
 using LiquidTechnologies.Runtime;
-using LiquidTechnologies.Runtime.XmlDotNet;
 
 namespace NormeRen
 {
@@ -39,11 +35,11 @@ namespace NormeRen
         internal static object GetFunctionalGroupImportRefs(object source) { return (((FUNCTIONAL_GROUP)source).IMPORT_REFS); }
         internal static object GetFunctionalGroupParentRefs(object source) { return (((FUNCTIONAL_GROUP)source).PARENT_REFS); }
         /// <summary>
-        /// Passes all seventeen arguments in their original order to qboPuJJI8 and returns its
+        /// Passes all seventeen arguments in their original order to CreateDiagServicePackage and returns its
         /// result unchanged. Every parameter is object, so the compiler does not catch two
         /// arguments swapped at a call site.
         /// </summary>
-        internal static object ForwardCall(object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7, object arg8, object arg9, object arg10, object arg11, object arg12, object arg13, object arg14, object arg15, object arg16, object arg17) { return qboPuJJI8(arg1, arg2, arg3, arg4, arg5, arg6, arg7, arg8, arg9, arg10, arg11, arg12, arg13, arg14, arg15, arg16, arg17); }
+        internal static object ForwardCall(object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7, object arg8, object arg9, object arg10, object arg11, object arg12, object arg13, object arg14, object arg15, object arg16, object arg17) { return CreateDiagServicePackage(arg1, arg2, arg3, arg4, arg5, arg6, arg7, arg8, arg9, arg10, arg11, arg12, arg13, arg14, arg15, arg16, arg17); }
         /// <summary>
         /// Accepts any element list that derives from XmlCollectionBase and returns 0 for an empty
         /// one. The model lists counted further down are List&lt;T&gt;, not XmlCollectionBase, so
@@ -135,10 +131,10 @@ namespace NormeRen
         internal static object GetUnitSpecUnits(object source) { return (((UNIT_SPEC)source).UNITS); }
         internal static object GetUnitId(object source) { return (((UNIT)source).ID); }
         /// <summary>
-        /// Routes the unit duplicate check to tpjl6Ukei with the specs cast to TUnitSpecs and the
+        /// Routes the unit duplicate check to UnitSpecListDefinedData with the specs cast to TUnitSpecs and the
         /// id cast to string.
         /// </summary>
-        internal static bool CallCheckExistingUnit(object specs, object id) { return tpjl6Ukei(((TUnitSpecs)specs), ((System.String)id)); }
+        internal static bool CallCheckExistingUnit(object specs, object id) { return UnitSpecListDefinedData(((TUnitSpecs)specs), ((System.String)id)); }
         internal static object GetUnitDisplayName(object source) { return (((UNIT)source).DISPLAY_NAME); }
         internal static object GetUnitLongName(object source) { return (((UNIT)source).LONG_NAME); }
         internal static object GetUnitShortName(object source) { return (((UNIT)source).SHORT_NAME); }

@@ -13,7 +13,7 @@ namespace NormeRen
 				odxLib.FUNCTIONAL_GROUP functionalGroup = AFunctionalGroups.FUNCTIONAL_GROUP[i];
 				// A match on an ID already present ends the whole load, so the remaining
 				// functional groups in this container are not added either.
-				if (CheckExisting(ADstFunctionalGroupsObj, functionalGroup.ID))
+				if (ADstFunctionalGroupsObj.checkExisting(functionalGroup.ID))
 				{
 					return;
 				}
@@ -31,7 +31,7 @@ namespace NormeRen
 				odxLib.ECU_VARIANT eCUVariant = AECUVariants.ECU_VARIANT[i];
 				// As with functional groups, a match on an existing ID stops the loop and skips
 				// all later variants.
-				if (CheckExisting(ADstBaseVariantsObj, eCUVariant.ID))
+				if (ADstBaseVariantsObj.checkExisting(eCUVariant.ID))
 				{
 					return;
 				}
@@ -50,8 +50,8 @@ namespace NormeRen
 			// is null.
 			tDiagServicePackage.FLongName = (string)ALongName;
 			tDiagServicePackage.FParent = null;
-			LoadAdminDatas(tDiagServicePackage.FAdminDatas, (odxLib.ADMIN_DATA)AAdminData);
-			LoadCompanyDatas(tDiagServicePackage.FCompanyDatas, (odxLib.COMPANY_DATAS)ACompanyDatas);
+			LoadAdminData(tDiagServicePackage.FAdminDatas, (odxLib.ADMIN_DATA)AAdminData);
+			LoadCompanyData(tDiagServicePackage.FCompanyDatas, (odxLib.COMPANY_DATAS)ACompanyDatas);
 			LoadFunctClasses(tDiagServicePackage.FLongName, tDiagServicePackage.FFunctClasses, (odxLib.FUNCT_CLASSS)AFunctClasses);
 			LoadDiagDataDictionarySpec(tDiagServicePackage.FLongName, tDiagServicePackage.FDiagDataDictionarySpec, (odxLib.DIAG_DATA_DICTIONARY_SPEC)ADiagDataDictionarySpec);
 			LoadRequests(tDiagServicePackage.FLongName, tDiagServicePackage.FRequests, (odxLib.REQUESTS)ARequests);
@@ -62,11 +62,11 @@ namespace NormeRen
 			LoadComParamRefs(tDiagServicePackage.FCOMParamRefs, (odxLib.COMPARAM_REFS)AComParamRefs);
 			LoadImportRefs(tDiagServicePackage.FImportRefs, (odxLib.IMPORT_REFS)AImportRefs);
 			LoadParentRefs(tDiagServicePackage.FParentRefs, (odxLib.PARENT_REFS)AParentRefs);
-			// Both callers here pass null, so the communication-parameter spec reference stays
-			// empty for functional groups and ECU variants.
+			// Only protocols pass their COMPARAM-SPEC-REF; the other layers pass null, so the
+			// communication-parameter spec reference stays empty for them.
 			if (AComParamSpecRef != null)
 			{
-				LoadComParamSpecRef(tDiagServicePackage.FCOMParamSpecRef, AComParamSpecRef);
+				LoadDocRef(tDiagServicePackage.FCOMParamSpecRef, (odxLib.ODXLINK)AComParamSpecRef);
 			}
 			return tDiagServicePackage;
 		}
@@ -141,7 +141,7 @@ namespace NormeRen
 				// member.
 				if (ASrcParentRefs.PARENT_REF[i].DOCTYPE.HasValue)
 				{
-					tParentRef.FDocType = ASrcParentRefs.PARENT_REF[i].DOCTYPE.Value;
+					tParentRef.FDocType = (EDocTypes)ASrcParentRefs.PARENT_REF[i].DOCTYPE.Value;
 				}
 				else
 				{
@@ -222,7 +222,7 @@ namespace NormeRen
 				tCOMParamRef.FDocRef = cOMPARAM_REF.DOCREF;
 				if (cOMPARAM_REF.DOCTYPE.HasValue)
 				{
-					tCOMParamRef.FDocType = cOMPARAM_REF.DOCTYPE.Value;
+					tCOMParamRef.FDocType = (EDocTypes)cOMPARAM_REF.DOCTYPE.Value;
 				}
 				else
 				{
@@ -321,7 +321,7 @@ namespace NormeRen
 				tDiagService.FSemantic = dIAG_SERVICE.SEMANTIC;
 				// ADDRESSING is read through .Value, so a service without an ADDRESSING attribute
 				// throws here.
-				tDiagService.FAddressing = dIAG_SERVICE.ADDRESSING.Value;
+				tDiagService.FAddressing = (FDDRESSING)dIAG_SERVICE.ADDRESSING.Value;
 				tDiagService.FShortName = dIAG_SERVICE.SHORT_NAME;
 				tDiagService.FLongName = ((dIAG_SERVICE.LONG_NAME != null) ? dIAG_SERVICE.LONG_NAME.PrimitiveValue : "");
 				LoadSDGs(tDiagService.FSDGList, dIAG_SERVICE.SDGS);

@@ -69,22 +69,22 @@ namespace NormeRen
                                     // SECURITY_METHOD is read unconditionally, while the
                                     // signature, checksum and validity entries below are optional
                                     // and keep their defaults when absent.
-                                    tmpSecurity.FSecurityMethod.FType = mSESSIONS.SESSION[c].SECURITYS.SECURITY[e].SECURITY_METHOD.TYPE;
+                                    tmpSecurity.FSecurityMethod.FType = (ESESSION_SUB_ELEM_TYPE)mSESSIONS.SESSION[c].SECURITYS.SECURITY[e].SECURITY_METHOD.TYPE;
                                     tmpSecurity.FSecurityMethod.FName = mSESSIONS.SESSION[c].SECURITYS.SECURITY[e].SECURITY_METHOD.PrimitiveValue;
 
                                     if (mSESSIONS.SESSION[c].SECURITYS.SECURITY[e].FW_SIGNATURE != null)
                                     {
-                                        tmpSecurity.FFWSigNature.FType = mSESSIONS.SESSION[c].SECURITYS.SECURITY[e].FW_SIGNATURE.TYPE;
+                                        tmpSecurity.FFWSigNature.FType = (ESESSION_SUB_ELEM_TYPE)mSESSIONS.SESSION[c].SECURITYS.SECURITY[e].FW_SIGNATURE.TYPE;
                                         tmpSecurity.FFWSigNature.FName = mSESSIONS.SESSION[c].SECURITYS.SECURITY[e].FW_SIGNATURE.PrimitiveValue;
                                     }
                                     if (mSESSIONS.SESSION[c].SECURITYS.SECURITY[e].FW_CHECKSUM != null)
                                     {
-                                        tmpSecurity.FCheckSum.FType = mSESSIONS.SESSION[c].SECURITYS.SECURITY[e].FW_CHECKSUM.TYPE;
+                                        tmpSecurity.FCheckSum.FType = (ESESSION_SUB_ELEM_TYPE)mSESSIONS.SESSION[c].SECURITYS.SECURITY[e].FW_CHECKSUM.TYPE;
                                         tmpSecurity.FCheckSum.FName = mSESSIONS.SESSION[c].SECURITYS.SECURITY[e].FW_CHECKSUM.PrimitiveValue;
                                     }
                                     if (mSESSIONS.SESSION[c].SECURITYS.SECURITY[e].VALIDITY_FOR != null)
                                     {
-                                        tmpSecurity.FValidityFor.FType = mSESSIONS.SESSION[c].SECURITYS.SECURITY[e].VALIDITY_FOR.TYPE;
+                                        tmpSecurity.FValidityFor.FType = (ESESSION_SUB_ELEM_TYPE)mSESSIONS.SESSION[c].SECURITYS.SECURITY[e].VALIDITY_FOR.TYPE;
                                         tmpSecurity.FValidityFor.FName = mSESSIONS.SESSION[c].SECURITYS.SECURITY[e].VALIDITY_FOR.PrimitiveValue;
                                     }
                                     tmpSession.FSecurities.Add(tmpSecurity);                                        
@@ -126,7 +126,7 @@ namespace NormeRen
                                     tmpOwnIndent.FShortName = mDataBlocks.DATABLOCK[d].OWN_IDENTS.OWN_IDENT[idxOI].SHORT_NAME;
                                     tmpOwnIndent.FLongName = (mDataBlocks.DATABLOCK[d].OWN_IDENTS.OWN_IDENT[idxOI].LONG_NAME != null)
                                         ? mDataBlocks.DATABLOCK[d].OWN_IDENTS.OWN_IDENT[idxOI].LONG_NAME.PrimitiveValue : "";
-                                    tmpOwnIndent.FIdentValue_Type = mDataBlocks.DATABLOCK[d].OWN_IDENTS.OWN_IDENT[idxOI].IDENT_VALUE.TYPE;
+                                    tmpOwnIndent.FIdentValue_Type = (EIDENT_VALUE_TYPE)mDataBlocks.DATABLOCK[d].OWN_IDENTS.OWN_IDENT[idxOI].IDENT_VALUE.TYPE;
                                     tmpOwnIndent.FIdentValue_Name = mDataBlocks.DATABLOCK[d].OWN_IDENTS.OWN_IDENT[idxOI].IDENT_VALUE.PrimitiveValue;
 
                                     tmpDataBlock.FOwnIdents.Add(tmpOwnIndent);
@@ -177,8 +177,8 @@ namespace NormeRen
                                     tmpFlashData.FID = mINTERN_FLASHDATA.ID;
                                     tmpFlashData.FShortName = mINTERN_FLASHDATA.SHORT_NAME;
                                     tmpFlashData.FLongName = (mINTERN_FLASHDATA.LONG_NAME != null) ? mINTERN_FLASHDATA.LONG_NAME.PrimitiveValue : "";
-                                    tmpFlashData.FDataFormat_Selction = mINTERN_FLASHDATA.DATAFORMAT.SELECTION;
-                                    tmpFlashData.FEncryptCopmpressMethod.FType = mINTERN_FLASHDATA.ENCRYPT_COMPRESS_METHOD.TYPE;
+                                    tmpFlashData.FDataFormat_Selction = (EDATAFORMAT_SELECTION)mINTERN_FLASHDATA.DATAFORMAT.SELECTION;
+                                    tmpFlashData.FEncryptCopmpressMethod.FType = (EENCRYPT_COMPRESS_METHOD_TYPE)mINTERN_FLASHDATA.ENCRYPT_COMPRESS_METHOD.TYPE;
                                     tmpFlashData.FEncryptCopmpressMethod.FText = mINTERN_FLASHDATA.ENCRYPT_COMPRESS_METHOD.PrimitiveValue;
                                     // Internal flash data carries its payload inline, while the
                                     // external branch keeps only the data file name and leaves
@@ -194,8 +194,8 @@ namespace NormeRen
                                     tmpFlashData.FShortName = mEXTERN_FLASHDATA.SHORT_NAME;
 
                                     tmpFlashData.FLongName = (mEXTERN_FLASHDATA.LONG_NAME != null) ? mEXTERN_FLASHDATA.LONG_NAME.PrimitiveValue : "";
-                                    tmpFlashData.FDataFormat_Selction = mEXTERN_FLASHDATA.DATAFORMAT.SELECTION;
-                                    tmpFlashData.FEncryptCopmpressMethod.FType = mEXTERN_FLASHDATA.ENCRYPT_COMPRESS_METHOD.TYPE;
+                                    tmpFlashData.FDataFormat_Selction = (EDATAFORMAT_SELECTION)mEXTERN_FLASHDATA.DATAFORMAT.SELECTION;
+                                    tmpFlashData.FEncryptCopmpressMethod.FType = (EENCRYPT_COMPRESS_METHOD_TYPE)mEXTERN_FLASHDATA.ENCRYPT_COMPRESS_METHOD.TYPE;
                                     tmpFlashData.FEncryptCopmpressMethod.FText = mEXTERN_FLASHDATA.ENCRYPT_COMPRESS_METHOD.PrimitiveValue;
                                     tmpFlashData.FExternFileName = mEXTERN_FLASHDATA.DATAFILE.PrimitiveValue;
                                 }
@@ -246,7 +246,7 @@ namespace NormeRen
 
                         tmpSessionDesc.FLongName = (mECU_MEM_CONNECTOR.SESSION_DESCS.SESSION_DESC[j].LONG_NAME != null)
                             ? mECU_MEM_CONNECTOR.SESSION_DESCS.SESSION_DESC[j].LONG_NAME.PrimitiveValue : "";
-                        tmpSessionDesc.FDirection = mECU_MEM_CONNECTOR.SESSION_DESCS.SESSION_DESC[j].DIRECTION;
+                        tmpSessionDesc.FDirection = (EDIRECTION)mECU_MEM_CONNECTOR.SESSION_DESCS.SESSION_DESC[j].DIRECTION;
                         tmpSessionDesc.FShortName = mECU_MEM_CONNECTOR.SESSION_DESCS.SESSION_DESC[j].SHORT_NAME;
                         // Only the short names of the SNREF targets are stored, so they must be
                         // matched by name against sessions and diagnostic services loaded

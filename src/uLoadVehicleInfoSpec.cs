@@ -1,7 +1,6 @@
 namespace NormeRen
 {
     using System.Collections.Generic;
-    using NormeRen.Enumerations;
     using odxLib;
 
     public class uLoadVehicleInfoSpec

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.IO.Compression;
 
 using odxLib;
-using TInfoPageDef;
 
 
 namespace NormeRen
