@@ -17,6 +17,20 @@ namespace NormeRen
             // null.
             InitializeComponent();
         }
+
+        /// <summary>
+        /// Shows one data object property: each box holds the field its label names.
+        /// </summary>
+        public fDataObjectProp(TDataObjectProp ADataObjectProp) : this()
+        {
+            this.tbName.Text = ADataObjectProp.FID;
+            this.txtObjId.Text = ADataObjectProp.FLongName;
+            this.tbtDesc.Text = ADataObjectProp.FDesc;
+            this.tbObjectShortname.Text = ADataObjectProp.FShortName;
+            this.tbObjectType.Text = ADataObjectProp.GetType().Name;
+            this.comboBoxdatadefPhyType.Text = ADataObjectProp.FPhysicalType.FBaseDataType.ToString();
+            this.comboBoxPhyDataType.Text = ADataObjectProp.FPhysicalType.FDisplayRadix;
+        }
         /// <summary>
         /// Clean up any resources being used.
         /// </summary>

@@ -200,6 +200,10 @@ namespace NormeRen
             // keeps the reset plain.
             this.listView1.Clear();
             this.listView1.Columns.Clear();
+            // Each section attaches its own double-click handler, so the one of the section shown
+            // before goes first.
+            this.listView1.DoubleClick -= comParamDoubleClick;
+            this.listView1.DoubleClick -= listViewItemDoubleClick;
 
             for (int i=0; i < AItemList.Count; i++)
             {
@@ -318,19 +322,25 @@ namespace NormeRen
         }
 
         /// <summary>
-        /// Runs on double-click in the table and reads the parameter behind the first selected row.
+        /// Runs on double-click in the table and opens the data object property that the parameter
+        /// behind the first selected row names in the same spec.
         /// </summary>
         void comParamDoubleClick(object o, System.EventArgs s) 
 		{
 			if (this.listView1.SelectedItems.Count > 0) 
             {
 				TComParam comParam = this.listView1.SelectedItems[0].Tag as TComParam;
+				TDataObjectProp dataObjProp = mComparamSpec.FDataObjectProps.FDataObjectPropList.Find(p => p.FID == comParam.FDataObjectPropRef);
+				if (dataObjProp != null)
+				{
+					new fDataObjectProp(dataObjProp).Show();
+				}
 			}
 		}
 
 
         /// <summary>
-        /// Runs on double-click in the table and reads the data object property behind the first
+        /// Runs on double-click in the table and opens the data object property behind the first
         /// selected row.
         /// </summary>
         void listViewItemDoubleClick(object o, System.EventArgs s) 
@@ -338,6 +348,7 @@ namespace NormeRen
 			if (this.listView1.SelectedItems.Count > 0) 
             {
 				TDataObjectProp dataObjProp = this.listView1.SelectedItems[0].Tag as TDataObjectProp;
+				new fDataObjectProp(dataObjProp).Show();
 			}
 		}
     }

@@ -109,19 +109,20 @@ namespace NormeRen
 
                         CompuScale = ASrcCompMethod.COMPU_INTERNAL_TO_PHYS.COMPU_SCALES.COMPU_SCALE[vz];
 
-                        // Byte field and string base types take their limits down a separate path
-                        // from numeric types, and land as whole numbers rather than doubles.
+                        // Byte field and string base types read their limits as hex text, down a
+                        // separate path from numeric types, and land as whole numbers rather than
+                        // doubles.
                         if (ABaseDataType == EBaseDataType.A_BYTEFIELD ||
                             ABaseDataType == EBaseDataType.A_ASCIISTRING ||
                             ABaseDataType == EBaseDataType.A_UNICODE2STRING ||
                             ABaseDataType == EBaseDataType.A_UTF8STRING)
                         {
-                            vcpscalew.FLowerLimit = Convert.ToInt64(String.Concat("$", CompuScale.LOWER_LIMIT.Value), 16);
+                            vcpscalew.FLowerLimit = Convert.ToInt64(String.Concat("0x", CompuScale.LOWER_LIMIT.Value), 16);
 
                             // The upper limit is optional. When it is absent, FUpperLimit keeps
                             // the value the new TCompuScale starts with.
                             if (CompuScale.UPPER_LIMIT != null)
-                                vcpscalew.FUpperLimit = Convert.ToInt64(String.Concat("$", CompuScale.UPPER_LIMIT.Value), 16);
+                                vcpscalew.FUpperLimit = Convert.ToInt64(String.Concat("0x", CompuScale.UPPER_LIMIT.Value), 16);
                         }
                         else
                         {
@@ -165,10 +166,10 @@ namespace NormeRen
                             ABaseDataType == EBaseDataType.A_UNICODE2STRING ||
                             ABaseDataType == EBaseDataType.A_UTF8STRING)
                         {
-                            vLCompuScale.FLowerLimit = Convert.ToInt64(String.Concat("$", CompuScale.LOWER_LIMIT.Value), 16);
+                            vLCompuScale.FLowerLimit = Convert.ToInt64(String.Concat("0x", CompuScale.LOWER_LIMIT.Value), 16);
 
                             if (CompuScale.UPPER_LIMIT != null)
-                                vLCompuScale.FUpperLimit = Convert.ToInt64(String.Concat("$", CompuScale.UPPER_LIMIT.Value), 16);
+                                vLCompuScale.FUpperLimit = Convert.ToInt64(String.Concat("0x", CompuScale.UPPER_LIMIT.Value), 16);
                         }
                         else
                         {
