@@ -93,7 +93,7 @@ namespace NormeRen
                     treeNode1});
             this.treeView1.Size = new System.Drawing.Size(217, 578);
             this.treeView1.TabIndex = 5;
-            this.treeView1.Click += new System.EventHandler(this.treeView1_Click);
+            this.treeView1.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView1_Click);
             // 
             // Splitter1
             // 
@@ -149,7 +149,7 @@ namespace NormeRen
         {
             // The handler is detached while the tree is rebuilt and reattached only when a spec
             // exists, so with no spec loaded, clicks on the tree do nothing.
-            this.treeView1.Click -= this.treeView1_Click;
+            this.treeView1.AfterSelect -= this.treeView1_Click;
             this.treeView1.BeginUpdate();
 
             if (AOdxJsonDataObject.FComparamSpecs.Count > 0) 
@@ -179,7 +179,7 @@ namespace NormeRen
                 this.treeView1.ExpandAll();
                 this.treeView1.EndUpdate();
 
-                this.treeView1.Click += this.treeView1_Click;
+                this.treeView1.AfterSelect += this.treeView1_Click;
             }
             else
             {
