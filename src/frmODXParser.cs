@@ -192,7 +192,7 @@ namespace NormeRen
         /// Loads the file, package or folder and shows it; a load that fails or gives no model shows
         /// the message the command line prints and keeps what is shown.
         /// </summary>
-        public void LoadDatabase(bool AIsPackageFile, string APath)
+        private void LoadDatabase(bool AIsPackageFile, string APath)
         {
             uOdx odx = null;
             int num = 0;
