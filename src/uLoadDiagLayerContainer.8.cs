@@ -35,9 +35,9 @@ namespace NormeRen
         internal static object GetFunctionalGroupImportRefs(object source) { return (((FUNCTIONAL_GROUP)source).IMPORT_REFS); }
         internal static object GetFunctionalGroupParentRefs(object source) { return (((FUNCTIONAL_GROUP)source).PARENT_REFS); }
         /// <summary>
-        /// Passes all seventeen arguments in their original order to CreateDiagServicePackage and returns its
-        /// result unchanged. Every parameter is object, so the compiler does not catch two
-        /// arguments swapped at a call site.
+        /// Passes all seventeen arguments in their original order to CreateDiagServicePackage and
+        /// returns its result unchanged. Every parameter is object, so the compiler does not catch
+        /// two arguments swapped at a call site.
         /// </summary>
         internal static object ForwardCall(object arg1, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7, object arg8, object arg9, object arg10, object arg11, object arg12, object arg13, object arg14, object arg15, object arg16, object arg17) { return CreateDiagServicePackage(arg1, arg2, arg3, arg4, arg5, arg6, arg7, arg8, arg9, arg10, arg11, arg12, arg13, arg14, arg15, arg16, arg17); }
         /// <summary>
