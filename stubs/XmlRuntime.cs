@@ -4,7 +4,6 @@
 // numbers, bools, dates, enums and hex byte arrays, collections that are never null, xsi:type for
 // interface-typed or abstract elements, and the choice/sequence wrappers of the generated classes.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
@@ -217,7 +216,7 @@ namespace LiquidTechnologies.Runtime
         internal abstract void AddItem(object AItem);
     }
 
-    public class XmlTemplatedCollectionBase<T> : XmlCollectionBase, IEnumerable<T>
+    public class XmlTemplatedCollectionBase<T> : XmlCollectionBase
     {
         private readonly List<T> FItems = new List<T>();
 
@@ -234,16 +233,6 @@ namespace LiquidTechnologies.Runtime
         internal override void AddItem(object AItem)
         {
             FItems.Add((T)AItem);
-        }
-
-        public IEnumerator<T> GetEnumerator()
-        {
-            return FItems.GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return FItems.GetEnumerator();
         }
     }
 }

@@ -19,7 +19,7 @@ namespace odxLib
             XmlDocument document = new XmlDocument();
             document.Load(AFileName);
             Type type = XmlObjectBase.FindType(document.DocumentElement.LocalName);
-            if (type == null || type != typeof(ODX))
+            if (type != typeof(ODX))
             {
                 throw new LtInvalidValueException("Unexpected root element " + document.DocumentElement.LocalName);
             }
