@@ -18,6 +18,7 @@ namespace NormeRen
         public string FShortName;
         public string FLongName;
         public string FDesc;
+        public List<TSDG> FSDGList = null;
         public TAdminDatas FAdminDatas = null;
         public TCompanyDatas FCompanyDatas = null;
         public List<TFunctClass> FFunctClasses = null;
@@ -44,6 +45,7 @@ namespace NormeRen
 
         public TDiagServicePackage()
         {
+            FSDGList = new List<TSDG>();
             FAdminDatas = new TAdminDatas();
             FCompanyDatas = new TCompanyDatas();
             FFunctClasses = new List<TFunctClass>();
@@ -269,9 +271,13 @@ namespace NormeRen
                 TDiagService DiagService = FRealDiagComms[i];
 
                 // Looks the request up in the merged list, so an inherited service finds a request
-                // overridden in this package. If no FID matches, ReqAndRes is null and the next
-                // statement throws.
+                // overridden in this package. A service whose request matches no FID has no
+                // category and is left out of the tree.
                 TGeneralReqAndRes ReqAndRes = FindRequest(DiagService.FRequestRef.FIdRef);
+                if (ReqAndRes == null)
+                {
+                    continue;
+                }
 
                 TreeNode RParent = null;
 

@@ -41,9 +41,9 @@ namespace NormeRen
 
             if (isPackageFile)
             {
-                // A package path whose extension matches the description-file extension is loaded
-                // directly as one file, not unzipped.
-                if (Path.GetExtension(ADatabaseFile).IndexOf(asyCACnAITLAHZH89W.XC0WtLHgiVvN7apiKn.N0H3HFsqjY(6012)) >= 0)
+                // A package path whose extension matches the description-file extension, in any
+                // case, is loaded directly as one file, not unzipped.
+                if (Path.GetExtension(ADatabaseFile).ToLower().IndexOf(asyCACnAITLAHZH89W.XC0WtLHgiVvN7apiKn.N0H3HFsqjY(6012)) >= 0)
                 {
                     if (!CheckOdxVersion(ADatabaseFile, ref AVersionNum))
                     {

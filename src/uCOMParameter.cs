@@ -150,6 +150,10 @@ namespace NormeRen
             // The handler is detached while the tree is rebuilt and reattached only when a spec
             // exists, so with no spec loaded, clicks on the tree do nothing.
             this.treeView1.AfterSelect -= this.treeView1_Click;
+            // The rows shown belong to the data loaded before, so they go, and the next click
+            // rebuilds its section even when it is the one shown last.
+            this.listView1.Items.Clear();
+            ltouch = touchTouch.other;
             this.treeView1.BeginUpdate();
 
             if (AOdxJsonDataObject.FComparamSpecs.Count > 0) 

@@ -140,13 +140,13 @@ namespace NormeRen
         lDstMux.FShortName = lSrcMUX.SHORT_NAME;
         lDstMux.FID = lSrcMUX.ID;
         lDstMux.FLongName = AppPT.qPTF(null != lSrcMUX.LONG_NAME ? lSrcMUX.LONG_NAME.ToString() : "");
-        // A default case is only copied when present, but once it is, its data object property
-        // reference is read without a null check, so a default case lacking one throws; a missing
-        // structure reference leaves FStrctureRef empty.
+        // A default case is only copied when present. As with the cases below, a missing data
+        // object property reference gives an empty FDopSNRef and a missing structure reference
+        // leaves FStrctureRef empty.
         if (lSrcMUX.DEFAULT_CASE != null)
         {
           LoadDocRef(lDstMux.FDefaultCase.FStrctureRef, lSrcMUX.DEFAULT_CASE.STRUCTURE_REF);
-          lDstMux.FDefaultCase.FDopSNRef = lSrcMUX.DEFAULT_CASE.DATA_OBJECT_PROP_REF.ID_REF;
+          lDstMux.FDefaultCase.FDopSNRef = null != lSrcMUX.DEFAULT_CASE.DATA_OBJECT_PROP_REF ? lSrcMUX.DEFAULT_CASE.DATA_OBJECT_PROP_REF.ID_REF : "";
           lDstMux.FDefaultCase.FShortName = lSrcMUX.DEFAULT_CASE.SHORT_NAME;
           lDstMux.FDefaultCase.FLongName = null != lSrcMUX.DEFAULT_CASE.LONG_NAME ? AppPT.qPTF(lSrcMUX.DEFAULT_CASE.LONG_NAME.ToString()) : "";
         }

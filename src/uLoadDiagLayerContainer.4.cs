@@ -31,10 +31,10 @@ namespace NormeRen
             {
                 lBV = ABaseVariants.BASE_VARIANT[i];
 
-                // The first base variant whose ID is already in the list ends the whole load, so
-                // the variants after it are never added, even new ones.
+                // A base variant whose ID is already in the list is skipped; the variants after
+                // it are still added.
                 if (ADstBaseVariantsObj.FBaseVariantList.Exists(delegate(TDiagServicePackage p) { return p.FID == lBV.ID; }))                    
-                    return;
+                    continue;
                 
                 ADstBaseVariantsObj.FBaseVariantList.Add(CreateDiagServicePackage(lBV.ID, lBV.SHORT_NAME, (lBV.LONG_NAME != null) ? lBV.LONG_NAME.PrimitiveValue : "", lBV.SDGS, lBV.ADMIN_DATA, lBV.FUNCT_CLASSS, lBV.COMPANY_DATAS, lBV.DIAG_DATA_DICTIONARY_SPEC, lBV.DIAG_COMMS, lBV.REQUESTS, lBV.POS_RESPONSES, lBV.NEG_RESPONSES, lBV.GLOBAL_NEG_RESPONSES, lBV.COMPARAM_REFS, lBV.IMPORT_REFS, lBV.PARENT_REFS, null));
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Runtime.CompilerServices;
 using static NormeRen.uOdxGlobal;
 
@@ -22,9 +23,9 @@ namespace NormeRen
             if (ASrcConstr.LOWER_LIMIT == null || ASrcConstr.UPPER_LIMIT == null)
                 return;
 
-            ADstConstr.FLowerLimit = Convert.ToDouble(ASrcConstr.LOWER_LIMIT.Value);
+            ADstConstr.FLowerLimit = Convert.ToDouble(ASrcConstr.LOWER_LIMIT.Value, CultureInfo.InvariantCulture);
 
-            ADstConstr.FUpperLimit = Convert.ToDouble(ASrcConstr.UPPER_LIMIT.Value);
+            ADstConstr.FUpperLimit = Convert.ToDouble(ASrcConstr.UPPER_LIMIT.Value, CultureInfo.InvariantCulture);
         }
         #endregion
 
@@ -126,10 +127,10 @@ namespace NormeRen
                         }
                         else
                         {
-                            vcpscalew.FLowerLimit = Convert.ToDouble(CompuScale.LOWER_LIMIT.Value);
+                            vcpscalew.FLowerLimit = Convert.ToDouble(CompuScale.LOWER_LIMIT.Value, CultureInfo.InvariantCulture);
 
                             if (CompuScale.UPPER_LIMIT != null)
-                                vcpscalew.FUpperLimit = Convert.ToDouble(CompuScale.UPPER_LIMIT.Value);
+                                vcpscalew.FUpperLimit = Convert.ToDouble(CompuScale.UPPER_LIMIT.Value, CultureInfo.InvariantCulture);
                         }
 
                         vRatCoef = (odxLib.COMPU_RATIONAL_COEFFS)
@@ -177,7 +178,7 @@ namespace NormeRen
                             // rest of the table still loads instead of the whole method failing.
                             try
                             {
-                                vLCompuScale.FLowerLimit = Convert.ToDouble(CompuScale.LOWER_LIMIT.Value);
+                                vLCompuScale.FLowerLimit = Convert.ToDouble(CompuScale.LOWER_LIMIT.Value, CultureInfo.InvariantCulture);
                             }
                             catch
                             {
@@ -188,7 +189,7 @@ namespace NormeRen
                             {
                                 try
                                 {
-                                    vLCompuScale.FUpperLimit = Convert.ToDouble(CompuScale.UPPER_LIMIT.Value);
+                                    vLCompuScale.FUpperLimit = Convert.ToDouble(CompuScale.UPPER_LIMIT.Value, CultureInfo.InvariantCulture);
                                 }
                                 catch
                                 {

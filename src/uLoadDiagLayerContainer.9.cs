@@ -1,5 +1,6 @@
 // Libraries
 using System;
+using System.Globalization;
 using System.Linq;
 using odxLib;
 using odxLib.Enumerations;
@@ -243,7 +244,7 @@ namespace NormeRen
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)] internal static object GetInternalConstrLowerLimit(object o) => ((INTERNAL_CONSTR)o).LOWER_LIMIT;
         [MethodImpl(MethodImplOptions.NoInlining)] internal static object GetInternalConstrUpperLimit(object o) => ((INTERNAL_CONSTR)o).UPPER_LIMIT;
-        [MethodImpl(MethodImplOptions.NoInlining)] internal static double ParseDouble(object o) => Convert.ToDouble((string)o);
+        [MethodImpl(MethodImplOptions.NoInlining)] internal static double ParseDouble(object o) => Convert.ToDouble((string)o, CultureInfo.InvariantCulture);
         /// <summary>
         /// Returns the COMPU_CATEGORY enum unboxed. Callers can switch on it to decide which
         /// conversion path below applies.

@@ -11,11 +11,11 @@ namespace NormeRen
 			for (int i = 0; i < AFunctionalGroups.FUNCTIONAL_GROUP.Count; i++)
 			{
 				odxLib.FUNCTIONAL_GROUP functionalGroup = AFunctionalGroups.FUNCTIONAL_GROUP[i];
-				// A match on an ID already present ends the whole load, so the remaining
-				// functional groups in this container are not added either.
+				// A functional group whose ID is already present is skipped; the first one loaded
+				// wins and the remaining functional groups in this container are still added.
 				if (ADstFunctionalGroupsObj.checkExisting(functionalGroup.ID))
 				{
-					return;
+					continue;
 				}
 				// A missing LONG_NAME becomes an empty string rather than null. Every item loaded
 				// in this file follows that rule.
@@ -29,11 +29,11 @@ namespace NormeRen
 			for (int i = 0; i < AECUVariants.ECU_VARIANT.Count; i++)
 			{
 				odxLib.ECU_VARIANT eCUVariant = AECUVariants.ECU_VARIANT[i];
-				// As with functional groups, a match on an existing ID stops the loop and skips
-				// all later variants.
+				// As with functional groups, a variant whose ID already exists is skipped and the
+				// later variants are still added.
 				if (ADstBaseVariantsObj.checkExisting(eCUVariant.ID))
 				{
-					return;
+					continue;
 				}
 				ADstBaseVariantsObj.FECUVariantList.Add(CreateDiagServicePackage(eCUVariant.ID, eCUVariant.SHORT_NAME, (eCUVariant.LONG_NAME != null) ? eCUVariant.LONG_NAME.PrimitiveValue : "", eCUVariant.SDGS, eCUVariant.ADMIN_DATA, eCUVariant.FUNCT_CLASSS, eCUVariant.COMPANY_DATAS, eCUVariant.DIAG_DATA_DICTIONARY_SPEC, eCUVariant.DIAG_COMMS, eCUVariant.REQUESTS, eCUVariant.POS_RESPONSES, eCUVariant.NEG_RESPONSES, eCUVariant.GLOBAL_NEG_RESPONSES, eCUVariant.COMPARAM_REFS, eCUVariant.IMPORT_REFS, eCUVariant.PARENT_REFS, null));
 			}
@@ -50,6 +50,7 @@ namespace NormeRen
 			// is null.
 			tDiagServicePackage.FLongName = (string)ALongName;
 			tDiagServicePackage.FParent = null;
+			LoadSDGs(tDiagServicePackage.FSDGList, (odxLib.SDGS)ASDGs);
 			LoadAdminData(tDiagServicePackage.FAdminDatas, (odxLib.ADMIN_DATA)AAdminData);
 			LoadCompanyData(tDiagServicePackage.FCompanyDatas, (odxLib.COMPANY_DATAS)ACompanyDatas);
 			LoadFunctClasses(tDiagServicePackage.FLongName, tDiagServicePackage.FFunctClasses, (odxLib.FUNCT_CLASSS)AFunctClasses);

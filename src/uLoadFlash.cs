@@ -59,10 +59,9 @@ namespace NormeRen
                                 tmpSession.FShortName = mSESSIONS.SESSION[c].SHORT_NAME;
                                 tmpSession.FLongName = (mSESSIONS.SESSION[c].LONG_NAME != null) ? mSESSIONS.SESSION[c].LONG_NAME.PrimitiveValue : "";
                                 TSecurity tmpSecurity;
-                                // SECURITYS and DATABLOCK_REFS are dereferenced without a null
-                                // check, so a session lacking either element throws
-                                // NullReferenceException here.
-                                for (int e = 0; e < mSESSIONS.SESSION[c].SECURITYS.SECURITY.Count; e++)
+                                // SECURITYS is optional and a session without it has no
+                                // securities; DATABLOCK_REFS is dereferenced without a null check.
+                                for (int e = 0; e < (mSESSIONS.SESSION[c].SECURITYS != null ? mSESSIONS.SESSION[c].SECURITYS.SECURITY.Count : 0); e++)
                                 {
                                     tmpSecurity = new TSecurity();
 
@@ -115,11 +114,11 @@ namespace NormeRen
                                 tmpDataBlock.FShortName = mDataBlocks.DATABLOCK[d].SHORT_NAME;
                                 tmpDataBlock.FLongName = (mDataBlocks.DATABLOCK[d].LONG_NAME != null)
                                     ? mDataBlocks.DATABLOCK[d].LONG_NAME.PrimitiveValue : "";
-                                // FLASHDATA_REF, OWN_IDENTS and SEGMENTS are read without null
-                                // checks, so a data block missing any of them throws.
-                                tmpDataBlock.FFlashDataRef = mDataBlocks.DATABLOCK[d].FLASHDATA_REF.ID_REF;
+                                // FLASHDATA_REF, OWN_IDENTS and SEGMENTS are optional: a data block
+                                // missing one gets an empty reference or no idents or segments.
+                                tmpDataBlock.FFlashDataRef = (mDataBlocks.DATABLOCK[d].FLASHDATA_REF != null) ? mDataBlocks.DATABLOCK[d].FLASHDATA_REF.ID_REF : "";
 
-                                for(idxOI = 0; idxOI < mDataBlocks.DATABLOCK[d].OWN_IDENTS.OWN_IDENT.Count; idxOI++)
+                                for(idxOI = 0; idxOI < (mDataBlocks.DATABLOCK[d].OWN_IDENTS != null ? mDataBlocks.DATABLOCK[d].OWN_IDENTS.OWN_IDENT.Count : 0); idxOI++)
                                 {
                                     TOwnIndent tmpOwnIndent = new TOwnIndent();
                                     tmpOwnIndent.FID = mDataBlocks.DATABLOCK[d].OWN_IDENTS.OWN_IDENT[idxOI].ID;
@@ -131,7 +130,7 @@ namespace NormeRen
 
                                     tmpDataBlock.FOwnIdents.Add(tmpOwnIndent);
                                 }
-                                for(idxSegment = 0; idxSegment < mDataBlocks.DATABLOCK[d].SEGMENTS.SEGMENT.Count; idxSegment++)
+                                for(idxSegment = 0; idxSegment < (mDataBlocks.DATABLOCK[d].SEGMENTS != null ? mDataBlocks.DATABLOCK[d].SEGMENTS.SEGMENT.Count : 0); idxSegment++)
                                 {
                                     TSegment tmpSegment = new TSegment();
 
@@ -145,8 +144,10 @@ namespace NormeRen
                                     // the whole load.
                                     tmpSegment.FSouceStartAddress = Convert.ToUInt64(mDataBlocks.DATABLOCK[d].SEGMENTS.SEGMENT[idxSegment].SOURCE_START_ADDRESS.HexEncoded, 16);
                                     // UNCOMPRESSED_SIZE is narrowed to Int32, so a size above
-                                    // 2147483647 throws OverflowException instead of wrapping.
-                                    tmpSegment.FUncompressedSize = Convert.ToInt32(mDataBlocks.DATABLOCK[d].SEGMENTS.SEGMENT[idxSegment].SEGMENT_ChoiceA.UNCOMPRESSED_SIZE);
+                                    // 2147483647 throws OverflowException instead of wrapping. A
+                                    // segment that gives its end address instead keeps size 0.
+                                    if (mDataBlocks.DATABLOCK[d].SEGMENTS.SEGMENT[idxSegment].SEGMENT_ChoiceA != null)
+                                        tmpSegment.FUncompressedSize = Convert.ToInt32(mDataBlocks.DATABLOCK[d].SEGMENTS.SEGMENT[idxSegment].SEGMENT_ChoiceA.UNCOMPRESSED_SIZE);
 
                                     tmpDataBlock.FSegments.Add(tmpSegment);
                                 }      
@@ -178,8 +179,13 @@ namespace NormeRen
                                     tmpFlashData.FShortName = mINTERN_FLASHDATA.SHORT_NAME;
                                     tmpFlashData.FLongName = (mINTERN_FLASHDATA.LONG_NAME != null) ? mINTERN_FLASHDATA.LONG_NAME.PrimitiveValue : "";
                                     tmpFlashData.FDataFormat_Selction = (EDATAFORMAT_SELECTION)mINTERN_FLASHDATA.DATAFORMAT.SELECTION;
-                                    tmpFlashData.FEncryptCopmpressMethod.FType = (EENCRYPT_COMPRESS_METHOD_TYPE)mINTERN_FLASHDATA.ENCRYPT_COMPRESS_METHOD.TYPE;
-                                    tmpFlashData.FEncryptCopmpressMethod.FText = mINTERN_FLASHDATA.ENCRYPT_COMPRESS_METHOD.PrimitiveValue;
+                                    // ENCRYPT_COMPRESS_METHOD is optional; without it the method
+                                    // keeps its defaults.
+                                    if (mINTERN_FLASHDATA.ENCRYPT_COMPRESS_METHOD != null)
+                                    {
+                                        tmpFlashData.FEncryptCopmpressMethod.FType = (EENCRYPT_COMPRESS_METHOD_TYPE)mINTERN_FLASHDATA.ENCRYPT_COMPRESS_METHOD.TYPE;
+                                        tmpFlashData.FEncryptCopmpressMethod.FText = mINTERN_FLASHDATA.ENCRYPT_COMPRESS_METHOD.PrimitiveValue;
+                                    }
                                     // Internal flash data carries its payload inline, while the
                                     // external branch keeps only the data file name and leaves
                                     // FData unset.
@@ -195,8 +201,11 @@ namespace NormeRen
 
                                     tmpFlashData.FLongName = (mEXTERN_FLASHDATA.LONG_NAME != null) ? mEXTERN_FLASHDATA.LONG_NAME.PrimitiveValue : "";
                                     tmpFlashData.FDataFormat_Selction = (EDATAFORMAT_SELECTION)mEXTERN_FLASHDATA.DATAFORMAT.SELECTION;
-                                    tmpFlashData.FEncryptCopmpressMethod.FType = (EENCRYPT_COMPRESS_METHOD_TYPE)mEXTERN_FLASHDATA.ENCRYPT_COMPRESS_METHOD.TYPE;
-                                    tmpFlashData.FEncryptCopmpressMethod.FText = mEXTERN_FLASHDATA.ENCRYPT_COMPRESS_METHOD.PrimitiveValue;
+                                    if (mEXTERN_FLASHDATA.ENCRYPT_COMPRESS_METHOD != null)
+                                    {
+                                        tmpFlashData.FEncryptCopmpressMethod.FType = (EENCRYPT_COMPRESS_METHOD_TYPE)mEXTERN_FLASHDATA.ENCRYPT_COMPRESS_METHOD.TYPE;
+                                        tmpFlashData.FEncryptCopmpressMethod.FText = mEXTERN_FLASHDATA.ENCRYPT_COMPRESS_METHOD.PrimitiveValue;
+                                    }
                                     tmpFlashData.FExternFileName = mEXTERN_FLASHDATA.DATAFILE.PrimitiveValue;
                                 }
                                 DstECU_Mem.MEM.FFlashDatas.Add(tmpFlashData);
@@ -257,7 +266,8 @@ namespace NormeRen
                         DstECUMemConnector.FSessionDescs.Add(tmpSessionDesc);
                     }
                     //---------------------------------------------------------
-                    for(k = 0; k < mECU_MEM_CONNECTOR.IDENT_DESCS.IDENT_DESC.Count; k ++)
+                    // IDENT_DESCS and LAYER_REFS are optional; a connector without them has none.
+                    for(k = 0; k < (mECU_MEM_CONNECTOR.IDENT_DESCS != null ? mECU_MEM_CONNECTOR.IDENT_DESCS.IDENT_DESC.Count : 0); k ++)
                     {
                         tmpIentDesc = new TIdentDesc();
                         tmpIentDesc.FDiag_Comm_SNRef = mECU_MEM_CONNECTOR.IDENT_DESCS.IDENT_DESC[k].DIAG_COMM_SNREF.SHORT_NAME;
@@ -268,7 +278,7 @@ namespace NormeRen
                     //---------------------------------------------------------
                     DstECUMemConnector.FECUMemRef = mECU_MEM_CONNECTOR.ECU_MEM_REF.ID_REF;
                     //---------------------------------------------------------
-                    for(h = 0; h < mECU_MEM_CONNECTOR.LAYER_REFS.LAYER_REF.Count ; h ++)
+                    for(h = 0; h < (mECU_MEM_CONNECTOR.LAYER_REFS != null ? mECU_MEM_CONNECTOR.LAYER_REFS.LAYER_REF.Count : 0); h ++)
                     {
                         tmpDocRefDef = new TDocRefDef();
 

@@ -26,6 +26,7 @@ namespace NormeRen.Tests
             Assert.Equal((int)TPARATYPE.TABLE_KEY, (int)protocol["FRequests"][1]["FParams"][2]["FXSIType"]);
             Assert.Equal("RQ_SessionControl", (string)protocol["FDiagComms"][0]["FRequestRef"]["FIdRef"]);
             Assert.Equal("EngineGroup", (string)container["FFunctionalGroups"]["FFunctionalGroupList"][0]["FShortName"]);
+            Assert.Single(container["FFunctionalGroups"]["FFunctionalGroupList"][0]["FSDGList"]);
             Assert.Equal("EV_Engine_V1", (string)container["FECUVariants"]["FECUVariantList"][0]["FID"]);
             JToken dictionary = protocol["FDiagDataDictionarySpec"];
             JToken linear = dictionary["FDataObjectProps"]["FDataObjectPropList"][1];
@@ -34,6 +35,7 @@ namespace NormeRen.Tests
             Assert.Equal("P1234", (string)dictionary["FDTC_DOPs"]["FDTCDopList"][0]["FDTCs"][0]["FDisplayTroubleCode"]);
             Assert.Equal("One record", (string)dictionary["FDataStructs"]["FDataStructureList"][0]["FLongName"]);
             Assert.Equal("3", (string)dictionary["FMuxs"]["FMuxList"][0]["FCases"][0]["FUpperLimit"]);
+            Assert.Equal(new[] { "STR_Empty", "" }, new[] { (string)dictionary["FMuxs"]["FMuxList"][0]["FDefaultCase"]["FStrctureRef"]["FIdRef"], (string)dictionary["FMuxs"]["FMuxList"][0]["FDefaultCase"]["FDopSNRef"] });
             Assert.Equal("DOP_Identical", (string)dictionary["FTables"]["FTableList"][0]["FKeyDOPRef"]["FIdRef"]);
             Assert.Equal("ED_Engine", (string)dictionary["FEnvDataDescs"]["FEnvDataDescList"][0]["FEnvDataRefs"][0]["FIdRef"]);
             Assert.Equal("DOP_Time", (string)root["FComparamSpecs"][0]["FComParams"]["FComParamList"][0]["FDataObjectPropRef"]);

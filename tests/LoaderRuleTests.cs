@@ -1,4 +1,6 @@
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using LiquidTechnologies.Runtime;
 using Xunit;
 
@@ -28,7 +30,7 @@ namespace NormeRen.Tests
             Assert.Equal("NR_General", group.FRealNegResponses.Single().FID);
             Assert.Equal("GNR_General", group.FRealGlobalNegResponses.Single().FID);
             Assert.Equal(new[] { "Session control of the engine", "Read record", "ECU reset", "Actuator test" }, baseVariant.FRealDiagComms.Select(s => s.FLongName));
-            Assert.Equal(new[] { "DS_SessionControl", "DS_ReadRecord", "DS_ECUReset", "DS_IOControl", "DS_RoutineControl" }, ecuVariant.FRealDiagComms.Select(s => s.FID));
+            Assert.Equal(new[] { "DS_SessionControl", "DS_ReadRecord", "DS_ECUReset", "DS_IOControl", "DS_RoutineControl", "DS_Unknown" }, ecuVariant.FRealDiagComms.Select(s => s.FID));
             Assert.Same(baseVariant, ecuVariant.FParent);
             Assert.Same(Container.FProtocols.FProtocolList[0].FDiagComms, Container.FProtocols.FProtocolList[0].FRealDiagComms);
         }
@@ -110,22 +112,65 @@ namespace NormeRen.Tests
             Assert.Equal(TCompType.TEXT_TABLE, textTable.FCategory);
             Assert.Equal(new[] { "Off", "On" }, textTable.FCompuInternlToPhys.Select(s => s.FCompuConst));
             Assert.Equal(new[] { 10.0, 31.0 }, textTable.FCompuInternlToPhys.Select(s => s.FLowerLimit));
+            Assert.Equal(new[] { 10.0, 255.0 }, new[] { Dop("DOP_HexScale").FCompMethod.FCompuInternlToPhys[0].FLowerLimit, Dop("DOP_HexScale").FCompMethod.FCompuInternlToPhys[0].FUpperLimit });
         }
 
         [Fact]
-        public void ALoadKeepsTheFirstOfARepeatedID()
+        public void ALimitReadsTheSameInACultureWithADecimalComma()
         {
-            string again = TestData.Odx("<DIAG-LAYER-CONTAINER ID='C2'><SHORT-NAME>C2</SHORT-NAME>"
-                + "<PROTOCOLS><PROTOCOL ID='PR_UDS'><SHORT-NAME>Again</SHORT-NAME></PROTOCOL><PROTOCOL ID='PR_New'><SHORT-NAME>New</SHORT-NAME></PROTOCOL></PROTOCOLS>"
-                + "<FUNCTIONAL-GROUPS><FUNCTIONAL-GROUP ID='FG_Engine'><SHORT-NAME>Again</SHORT-NAME></FUNCTIONAL-GROUP><FUNCTIONAL-GROUP ID='FG_New'><SHORT-NAME>New</SHORT-NAME></FUNCTIONAL-GROUP></FUNCTIONAL-GROUPS>"
-                + "</DIAG-LAYER-CONTAINER>");
-            string folder = TestData.NewFolder(System.IO.File.ReadAllText(System.IO.Path.Combine(TestData.OdxFolder, "container.odx-d")), again);
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                TDiag_Data_Dictionary_Spec dictionary = TestData.Load(TestData.OdxFolder).FDiagLayerContainer.FProtocols.FProtocolList[0].FDiagDataDictionarySpec;
 
-            TDiagLayerContainer container = TestData.Load(folder).FDiagLayerContainer;
+                Assert.Equal(0.5, dictionary.FDataObjectProps.FDataObjectPropList.Single(p => p.FID == "DOP_Linear").FInternalConstr.FLowerLimit);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
 
-            Assert.Equal(new[] { "UDS", "New" }, container.FProtocols.FProtocolList.Select(p => p.FShortName));
-            Assert.Equal(new[] { "EngineGroup" }, container.FFunctionalGroups.FFunctionalGroupList.Select(p => p.FShortName));
+        [Fact]
+        public void ALoadKeepsTheFirstOfARepeatedIDAndAddsTheLaterOnes()
+        {
+            string layers = "";
+            foreach (string kind in new[] { "PROTOCOL", "FUNCTIONAL-GROUP", "BASE-VARIANT", "ECU-VARIANT" })
+            {
+                layers += "<" + kind + "S><" + kind + " ID='A'><SHORT-NAME>First</SHORT-NAME></" + kind + "><" + kind + " ID='A'><SHORT-NAME>Again</SHORT-NAME></" + kind + ">"
+                    + "<" + kind + " ID='B'><SHORT-NAME>New</SHORT-NAME></" + kind + "></" + kind + "S>";
+            }
+
+            TDiagLayerContainer container = TestData.Load(TestData.NewFolder(TestData.Odx("<DIAG-LAYER-CONTAINER ID='C'><SHORT-NAME>C</SHORT-NAME>" + layers + "</DIAG-LAYER-CONTAINER>"))).FDiagLayerContainer;
+
+            string[] firstAndNew = { "First", "New" };
+            Assert.Equal(firstAndNew, container.FProtocols.FProtocolList.Select(p => p.FShortName));
+            Assert.Equal(firstAndNew, container.FFunctionalGroups.FFunctionalGroupList.Select(p => p.FShortName));
+            Assert.Equal(firstAndNew, container.FBaseVariants.FBaseVariantList.Select(p => p.FShortName));
+            Assert.Equal(firstAndNew, container.FECUVariants.FECUVariantList.Select(p => p.FShortName));
             Assert.Equal(new[] { "Time", "Baud" }, Data.FComparamSpecs[0].FDataObjectProps.FDataObjectPropList.Select(p => p.FShortName));
+        }
+
+        [Fact]
+        public void AFlashMemoryLoadsWithoutItsOptionalElements()
+        {
+            string flash = TestData.Odx("<FLASH ID='F'><SHORT-NAME>F</SHORT-NAME><ECU-MEMS><ECU-MEM ID='EM'><SHORT-NAME>EM</SHORT-NAME><MEM>"
+                + "<SESSIONS><SESSION ID='S'><SHORT-NAME>S</SHORT-NAME><DATABLOCK-REFS><DATABLOCK-REF ID-REF='DB'/></DATABLOCK-REFS></SESSION></SESSIONS>"
+                + "<DATABLOCKS><DATABLOCK ID='DB' TYPE='CODE'><SHORT-NAME>DB</SHORT-NAME><SEGMENTS><SEGMENT ID='SG'><SHORT-NAME>SG</SHORT-NAME>"
+                + "<SOURCE-START-ADDRESS>8000</SOURCE-START-ADDRESS><SOURCE-END-ADDRESS>8FFF</SOURCE-END-ADDRESS></SEGMENT></SEGMENTS></DATABLOCK>"
+                + "<DATABLOCK ID='DB2' TYPE='DATA'><SHORT-NAME>DB2</SHORT-NAME></DATABLOCK></DATABLOCKS>"
+                + "<FLASHDATAS><FLASHDATA ID='FD' xsi:type='INTERN-FLASHDATA'><SHORT-NAME>FD</SHORT-NAME><DATAFORMAT SELECTION='BINARY'/><DATA>00</DATA></FLASHDATA></FLASHDATAS>"
+                + "</MEM></ECU-MEM></ECU-MEMS><ECU-MEM-CONNECTORS><ECU-MEM-CONNECTOR ID='C'><SHORT-NAME>C</SHORT-NAME><SESSION-DESCS/><ECU-MEM-REF ID-REF='EM'/></ECU-MEM-CONNECTOR></ECU-MEM-CONNECTORS></FLASH>");
+
+            TFlash loaded = TestData.Load(TestData.NewFolder(flash)).FFlash;
+
+            TDataBlock block = loaded.FECU_Mems.FECUMemList.Single().MEM.FDataBlocks[0];
+            Assert.Empty(loaded.FECU_Mems.FECUMemList[0].MEM.FDataBlocks[1].FSegments);
+            Assert.Empty(loaded.FECU_Mems.FECUMemList[0].MEM.FSessions.Single().FSecurities);
+            Assert.Equal(new object[] { "", 0, 32768ul }, new object[] { block.FFlashDataRef, block.FOwnIdents.Count, block.FSegments.Single().FSouceStartAddress });
+            Assert.Equal("00", loaded.FECU_Mems.FECUMemList[0].MEM.FFlashDatas.Single().FData);
+            Assert.Equal("EM", loaded.FECUMemConnectors.FECUMemConnectorList.Single().FECUMemRef);
         }
 
         [Fact]

@@ -53,6 +53,14 @@ namespace NormeRen.Tests
                 Assert.Equal("DOP_Time", Find<TextBox>(shown, "tbName").Text);
                 Assert.Equal("Time in ms", Find<TextBox>(shown, "txtObjId").Text);
                 shown.Close();
+
+                TOdxData other = new TOdxData();
+                other.AddComparamSpec(new TComparamSpec { FID = "Other" });
+                other.FComparamSpecs[0].FDataObjectProps.FDataObjectPropList.Add(new TDataObjectProp { FShortName = "Speed" });
+                Find<uCOMParameter>(form, "uCOMParameter1").LoadComParamUI(other);
+                Assert.Empty(rows.Items);
+                comparams.SelectedNode = comparams.Nodes[0].Nodes[0].Nodes[1];
+                Assert.Equal(new[] { "Speed" }, rows.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray());
             }
             finally
             {
