@@ -35,24 +35,24 @@ namespace NormeRen
 			{
 				case "CODED_CONST":
 				{
-					CODED_CONST coded_CONST = (CODED_CONST)AParam;
+					CODED_CONST codedConst = (CODED_CONST)AParam;
 					ATpdObj.FXSIType = TPARATYPE.CODED_CONST;
-					ATpdObj.FShortName = coded_CONST.SHORT_NAME;
-					if (coded_CONST.LONG_NAME != null)
+					ATpdObj.FShortName = codedConst.SHORT_NAME;
+					if (codedConst.LONG_NAME != null)
 					{
-						ATpdObj.FLongName = coded_CONST.LONG_NAME.Value;
+						ATpdObj.FLongName = codedConst.LONG_NAME.Value;
 					}
 					else
 					{
 						ATpdObj.FLongName = "";
 					}
-					ATpdObj.FSemantic = coded_CONST.SEMANTIC;
+					ATpdObj.FSemantic = codedConst.SEMANTIC;
 					// CODED_VALUE arrives as text, is read through DataUtils.StringToFloat and
 					// stored as a whole number.
-					ATpdObj.FCodedValue = (int)DataUtils.StringToFloat(coded_CONST.CODED_VALUE);
-					if (coded_CONST.BYTE_POSITION != null)
+					ATpdObj.FCodedValue = (int)DataUtils.StringToFloat(codedConst.CODED_VALUE);
+					if (codedConst.BYTE_POSITION != null)
 					{
-						ATpdObj.FBytePosition = coded_CONST.BYTE_POSITION.Value;
+						ATpdObj.FBytePosition = codedConst.BYTE_POSITION.Value;
 						ATpdObj.FDynamicBytePosition = false;
 					}
 					else
@@ -63,9 +63,9 @@ namespace NormeRen
 						ATpdObj.FBytePosition = uint.MaxValue;
 						ATpdObj.FDynamicBytePosition = true;
 					}
-					if (coded_CONST.BIT_POSITION != null)
+					if (codedConst.BIT_POSITION != null)
 					{
-						ATpdObj.FBitPosition = coded_CONST.BIT_POSITION.Value;
+						ATpdObj.FBitPosition = codedConst.BIT_POSITION.Value;
 					}
 					else
 					{
@@ -74,27 +74,27 @@ namespace NormeRen
 					}
 					// The coded type is loaded into the existing FCodedType object rather than a
 					// new one.
-					LoadDiagCodedType(ATpdObj.FCodedType, coded_CONST.DIAG_CODED_TYPE);
+					LoadDiagCodedType(ATpdObj.FCodedType, codedConst.DIAG_CODED_TYPE);
 					return;
 				}
 				case "NRC_CONST":
 				{
-					NRC_CONST nrc_CONST = (NRC_CONST)AParam;
+					NRC_CONST nrcConst = (NRC_CONST)AParam;
 					ATpdObj.FXSIType = TPARATYPE.NRC_CONST;
-					ATpdObj.FShortName = nrc_CONST.SHORT_NAME;
-					if (nrc_CONST.LONG_NAME != null)
+					ATpdObj.FShortName = nrcConst.SHORT_NAME;
+					if (nrcConst.LONG_NAME != null)
 					{
-						ATpdObj.FLongName = nrc_CONST.LONG_NAME.Value;
+						ATpdObj.FLongName = nrcConst.LONG_NAME.Value;
 					}
 					else
 					{
 						ATpdObj.FLongName = "";
 					}
-					ATpdObj.FSemantic = nrc_CONST.SEMANTIC;
+					ATpdObj.FSemantic = nrcConst.SEMANTIC;
 					// No coded value, coded type or data-object reference is read for this kind.
-					if (nrc_CONST.BYTE_POSITION != null)
+					if (nrcConst.BYTE_POSITION != null)
 					{
-						ATpdObj.FBytePosition = nrc_CONST.BYTE_POSITION.Value;
+						ATpdObj.FBytePosition = nrcConst.BYTE_POSITION.Value;
 						ATpdObj.FDynamicBytePosition = false;
 					}
 					else
@@ -102,9 +102,9 @@ namespace NormeRen
 						ATpdObj.FBytePosition = uint.MaxValue;
 						ATpdObj.FDynamicBytePosition = true;
 					}
-					if (nrc_CONST.BIT_POSITION != null)
+					if (nrcConst.BIT_POSITION != null)
 					{
-						ATpdObj.FBitPosition = nrc_CONST.BIT_POSITION.Value;
+						ATpdObj.FBitPosition = nrcConst.BIT_POSITION.Value;
 					}
 					else
 					{
@@ -114,21 +114,21 @@ namespace NormeRen
 				}
 				case "PHYS_CONST":
 				{
-					PHYS_CONST phys_CONST = (PHYS_CONST)AParam;
+					PHYS_CONST physConst = (PHYS_CONST)AParam;
 					ATpdObj.FXSIType = TPARATYPE.PHYS_CONST;
-					ATpdObj.FShortName = phys_CONST.SHORT_NAME;
-					if (phys_CONST.LONG_NAME != null)
+					ATpdObj.FShortName = physConst.SHORT_NAME;
+					if (physConst.LONG_NAME != null)
 					{
-						ATpdObj.FLongName = phys_CONST.LONG_NAME.Value;
+						ATpdObj.FLongName = physConst.LONG_NAME.Value;
 					}
 					else
 					{
 						ATpdObj.FLongName = "";
 					}
-					ATpdObj.FSemantic = phys_CONST.SEMANTIC;
-					if (phys_CONST.BYTE_POSITION != null)
+					ATpdObj.FSemantic = physConst.SEMANTIC;
+					if (physConst.BYTE_POSITION != null)
 					{
-						ATpdObj.FBytePosition = phys_CONST.BYTE_POSITION.Value;
+						ATpdObj.FBytePosition = physConst.BYTE_POSITION.Value;
 						ATpdObj.FDynamicBytePosition = false;
 					}
 					else
@@ -136,33 +136,33 @@ namespace NormeRen
 						ATpdObj.FBytePosition = uint.MaxValue;
 						ATpdObj.FDynamicBytePosition = true;
 					}
-					if (phys_CONST.BIT_POSITION != null)
+					if (physConst.BIT_POSITION != null)
 					{
-						ATpdObj.FBitPosition = phys_CONST.BIT_POSITION.Value;
+						ATpdObj.FBitPosition = physConst.BIT_POSITION.Value;
 					}
 					else
 					{
 						ATpdObj.FBitPosition = 0U;
 					}
-					if (phys_CONST.PHYS_CONSTANT_VALUE != null)
+					if (physConst.PHYS_CONSTANT_VALUE != null)
 					{
 						// The constant is kept as the raw text from the file and is not converted.
-						ATpdObj.FPhysConstraintValue = phys_CONST.PHYS_CONSTANT_VALUE;
+						ATpdObj.FPhysConstraintValue = physConst.PHYS_CONSTANT_VALUE;
 					}
 					else
 					{
 						ATpdObj.FPhysConstraintValue = "";
 					}
-					if (phys_CONST.DOP_REF != null)
+					if (physConst.DOP_REF != null)
 					{
 						// FDOPRef.FIdRef is written only when a reference is present. Otherwise it
 						// keeps whatever value the object already had, whereas FDopSNRef is always
 						// set, to "" when absent.
-						ATpdObj.FDOPRef.FIdRef = (string)phys_CONST.DOP_REF.ID_REF;
+						ATpdObj.FDOPRef.FIdRef = physConst.DOP_REF.ID_REF;
 					}
-					if (phys_CONST.DOP_SNREF != null)
+					if (physConst.DOP_SNREF != null)
 					{
-						ATpdObj.FDopSNRef = (string)phys_CONST.DOP_SNREF.SHORT_NAME;
+						ATpdObj.FDopSNRef = physConst.DOP_SNREF.SHORT_NAME;
 					}
 					else
 					{
@@ -204,11 +204,11 @@ namespace NormeRen
 					}
 					if (value.DOP_REF != null)
 					{
-						ATpdObj.FDOPRef.FIdRef = (string)value.DOP_REF.ID_REF;
+						ATpdObj.FDOPRef.FIdRef = value.DOP_REF.ID_REF;
 					}
 					if (value.DOP_SNREF != null)
 					{
-						ATpdObj.FDopSNRef = (string)value.DOP_SNREF.SHORT_NAME;
+						ATpdObj.FDopSNRef = value.DOP_SNREF.SHORT_NAME;
 					}
 					else
 					{
@@ -263,23 +263,23 @@ namespace NormeRen
 				}
 				case "LENGTH_KEY":
 				{
-					LENGTH_KEY length_KEY = (LENGTH_KEY)AParam;
+					LENGTH_KEY lengthKey = (LENGTH_KEY)AParam;
 					ATpdObj.FXSIType = TPARATYPE.LENGTH_KEY;
-					ATpdObj.FShortName = length_KEY.SHORT_NAME;
-					if (length_KEY.LONG_NAME != null)
+					ATpdObj.FShortName = lengthKey.SHORT_NAME;
+					if (lengthKey.LONG_NAME != null)
 					{
-						ATpdObj.FLongName = length_KEY.LONG_NAME.Value;
+						ATpdObj.FLongName = lengthKey.LONG_NAME.Value;
 					}
 					else
 					{
 						ATpdObj.FLongName = "";
 					}
-					ATpdObj.FSemantic = length_KEY.SEMANTIC;
+					ATpdObj.FSemantic = lengthKey.SEMANTIC;
 					// A LENGTH_KEY keeps its ID so other parameters can refer to it.
-					ATpdObj.FID = length_KEY.ID;
-					if (length_KEY.BYTE_POSITION != null)
+					ATpdObj.FID = lengthKey.ID;
+					if (lengthKey.BYTE_POSITION != null)
 					{
-						ATpdObj.FBytePosition = length_KEY.BYTE_POSITION.Value;
+						ATpdObj.FBytePosition = lengthKey.BYTE_POSITION.Value;
 						ATpdObj.FDynamicBytePosition = false;
 					}
 					else
@@ -287,21 +287,21 @@ namespace NormeRen
 						ATpdObj.FBytePosition = uint.MaxValue;
 						ATpdObj.FDynamicBytePosition = true;
 					}
-					if (length_KEY.BIT_POSITION != null)
+					if (lengthKey.BIT_POSITION != null)
 					{
-						ATpdObj.FBitPosition = length_KEY.BIT_POSITION.Value;
+						ATpdObj.FBitPosition = lengthKey.BIT_POSITION.Value;
 					}
 					else
 					{
 						ATpdObj.FBitPosition = 0U;
 					}
-					if (length_KEY.DOP_REF != null)
+					if (lengthKey.DOP_REF != null)
 					{
-						ATpdObj.FDOPRef.FIdRef = (string)length_KEY.DOP_REF.ID_REF;
+						ATpdObj.FDOPRef.FIdRef = lengthKey.DOP_REF.ID_REF;
 					}
-					if (length_KEY.DOP_SNREF != null)
+					if (lengthKey.DOP_SNREF != null)
 					{
-						ATpdObj.FDopSNRef = (string)length_KEY.DOP_SNREF.SHORT_NAME;
+						ATpdObj.FDopSNRef = lengthKey.DOP_SNREF.SHORT_NAME;
 					}
 					else
 					{
@@ -311,23 +311,23 @@ namespace NormeRen
 				}
 				case "MATCHING_REQUEST_PARAM":
 				{
-					MATCHING_REQUEST_PARAM matching_REQUEST_PARAM = (MATCHING_REQUEST_PARAM)AParam;
+					MATCHING_REQUEST_PARAM matchingRequestParam = (MATCHING_REQUEST_PARAM)AParam;
 					// This enum member name differs from the ODX kind name, and matching code
 					// elsewhere uses TPARATYPE.MACHINE_REQUEST_PARAM.
 					ATpdObj.FXSIType = TPARATYPE.MACHINE_REQUEST_PARAM;
-					ATpdObj.FShortName = matching_REQUEST_PARAM.SHORT_NAME;
-					if (matching_REQUEST_PARAM.LONG_NAME != null)
+					ATpdObj.FShortName = matchingRequestParam.SHORT_NAME;
+					if (matchingRequestParam.LONG_NAME != null)
 					{
-						ATpdObj.FLongName = matching_REQUEST_PARAM.LONG_NAME.Value;
+						ATpdObj.FLongName = matchingRequestParam.LONG_NAME.Value;
 					}
 					else
 					{
 						ATpdObj.FLongName = "";
 					}
-					ATpdObj.FSemantic = matching_REQUEST_PARAM.SEMANTIC;
-					if (matching_REQUEST_PARAM.BYTE_POSITION != null)
+					ATpdObj.FSemantic = matchingRequestParam.SEMANTIC;
+					if (matchingRequestParam.BYTE_POSITION != null)
 					{
-						ATpdObj.FBytePosition = matching_REQUEST_PARAM.BYTE_POSITION.Value;
+						ATpdObj.FBytePosition = matchingRequestParam.BYTE_POSITION.Value;
 						ATpdObj.FDynamicBytePosition = false;
 					}
 					else
@@ -337,11 +337,11 @@ namespace NormeRen
 					}
 					// Byte length and request byte position are copied without any check against
 					// the request size.
-					ATpdObj.FByteLength = matching_REQUEST_PARAM.BYTE_LENGTH;
-					ATpdObj.FReqBytePos = matching_REQUEST_PARAM.REQUEST_BYTE_POS;
-					if (matching_REQUEST_PARAM.BIT_POSITION != null)
+					ATpdObj.FByteLength = matchingRequestParam.BYTE_LENGTH;
+					ATpdObj.FReqBytePos = matchingRequestParam.REQUEST_BYTE_POS;
+					if (matchingRequestParam.BIT_POSITION != null)
 					{
-						ATpdObj.FBitPosition = matching_REQUEST_PARAM.BIT_POSITION.Value;
+						ATpdObj.FBitPosition = matchingRequestParam.BIT_POSITION.Value;
 						return;
 					}
 					ATpdObj.FBitPosition = 0U;
@@ -349,21 +349,21 @@ namespace NormeRen
 				}
 				case "TABLE_KEY":
 				{
-					TABLE_KEY table_KEY = (TABLE_KEY)AParam;
+					TABLE_KEY tableKey = (TABLE_KEY)AParam;
 					ATpdObj.FXSIType = TPARATYPE.TABLE_KEY;
-					ATpdObj.FShortName = table_KEY.SHORT_NAME;
-					if (table_KEY.LONG_NAME != null)
+					ATpdObj.FShortName = tableKey.SHORT_NAME;
+					if (tableKey.LONG_NAME != null)
 					{
-						ATpdObj.FLongName = table_KEY.LONG_NAME.Value;
+						ATpdObj.FLongName = tableKey.LONG_NAME.Value;
 					}
 					else
 					{
 						ATpdObj.FLongName = "";
 					}
-					ATpdObj.FSemantic = table_KEY.SEMANTIC;
-					if (table_KEY.BYTE_POSITION != null)
+					ATpdObj.FSemantic = tableKey.SEMANTIC;
+					if (tableKey.BYTE_POSITION != null)
 					{
-						ATpdObj.FBytePosition = table_KEY.BYTE_POSITION.Value;
+						ATpdObj.FBytePosition = tableKey.BYTE_POSITION.Value;
 						ATpdObj.FDynamicBytePosition = false;
 					}
 					else
@@ -371,25 +371,25 @@ namespace NormeRen
 						ATpdObj.FBytePosition = uint.MaxValue;
 						ATpdObj.FDynamicBytePosition = true;
 					}
-					if (table_KEY.BIT_POSITION != null)
+					if (tableKey.BIT_POSITION != null)
 					{
-						ATpdObj.FBitPosition = table_KEY.BIT_POSITION.Value;
+						ATpdObj.FBitPosition = tableKey.BIT_POSITION.Value;
 					}
 					else
 					{
 						ATpdObj.FBitPosition = 0U;
 					}
 					// A TABLE_KEY keeps its ID so a TABLE_STRUCT can refer to it.
-					ATpdObj.FID = table_KEY.ID;
+					ATpdObj.FID = tableKey.ID;
 					// A TABLE_KEY uses DOP-BASE-REF, and the target is stored in the same FDOPRef
 					// field as a plain DOP reference.
-					if (table_KEY.DOP_BASE_REF != null)
+					if (tableKey.DOP_BASE_REF != null)
 					{
-						ATpdObj.FDOPRef.FIdRef = (string)table_KEY.DOP_BASE_REF.ID_REF;
+						ATpdObj.FDOPRef.FIdRef = tableKey.DOP_BASE_REF.ID_REF;
 					}
-					if (table_KEY.DOP_BASE_SNREF != null)
+					if (tableKey.DOP_BASE_SNREF != null)
 					{
-						ATpdObj.FDopSNRef = (string)table_KEY.DOP_BASE_SNREF.SHORT_NAME;
+						ATpdObj.FDopSNRef = tableKey.DOP_BASE_SNREF.SHORT_NAME;
 					}
 					else
 					{
@@ -399,21 +399,21 @@ namespace NormeRen
 				}
 				case "TABLE_STRUCT":
 				{
-					TABLE_STRUCT table_STRUCT = (TABLE_STRUCT)AParam;
+					TABLE_STRUCT tableStruct = (TABLE_STRUCT)AParam;
 					ATpdObj.FXSIType = TPARATYPE.TABLE_STRUCT;
-					ATpdObj.FShortName = table_STRUCT.SHORT_NAME;
-					if (table_STRUCT.LONG_NAME != null)
+					ATpdObj.FShortName = tableStruct.SHORT_NAME;
+					if (tableStruct.LONG_NAME != null)
 					{
-						ATpdObj.FLongName = table_STRUCT.LONG_NAME.Value;
+						ATpdObj.FLongName = tableStruct.LONG_NAME.Value;
 					}
 					else
 					{
 						ATpdObj.FLongName = "";
 					}
-					ATpdObj.FSemantic = table_STRUCT.SEMANTIC;
-					if (table_STRUCT.BYTE_POSITION != null)
+					ATpdObj.FSemantic = tableStruct.SEMANTIC;
+					if (tableStruct.BYTE_POSITION != null)
 					{
-						ATpdObj.FBytePosition = table_STRUCT.BYTE_POSITION.Value;
+						ATpdObj.FBytePosition = tableStruct.BYTE_POSITION.Value;
 						ATpdObj.FDynamicBytePosition = false;
 					}
 					else
@@ -421,9 +421,9 @@ namespace NormeRen
 						ATpdObj.FBytePosition = uint.MaxValue;
 						ATpdObj.FDynamicBytePosition = true;
 					}
-					if (table_STRUCT.BIT_POSITION != null)
+					if (tableStruct.BIT_POSITION != null)
 					{
-						ATpdObj.FBitPosition = table_STRUCT.BIT_POSITION.Value;
+						ATpdObj.FBitPosition = tableStruct.BIT_POSITION.Value;
 					}
 					else
 					{
@@ -431,13 +431,13 @@ namespace NormeRen
 					}
 					// For TABLE_STRUCT, FDOPRef and FDopSNRef hold the table key reference, not a
 					// data-object reference.
-					if (table_STRUCT.TABLE_KEY_REF != null)
+					if (tableStruct.TABLE_KEY_REF != null)
 					{
-						ATpdObj.FDOPRef.FIdRef = (string)table_STRUCT.TABLE_KEY_REF.ID_REF;
+						ATpdObj.FDOPRef.FIdRef = tableStruct.TABLE_KEY_REF.ID_REF;
 					}
-					if (table_STRUCT.TABLE_KEY_SNREF != null)
+					if (tableStruct.TABLE_KEY_SNREF != null)
 					{
-						ATpdObj.FDopSNRef = (string)table_STRUCT.TABLE_KEY_SNREF.SHORT_NAME;
+						ATpdObj.FDopSNRef = tableStruct.TABLE_KEY_SNREF.SHORT_NAME;
 					}
 					else
 					{

@@ -24,18 +24,18 @@ namespace NormeRen
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static void LoadECUVariants(TECUVariants ADstBaseVariantsObj, odxLib.ECU_VARIANTS AECUVariants)
+		public static void LoadECUVariants(TECUVariants ADstECUVariantsObj, odxLib.ECU_VARIANTS AECUVariants)
 		{
 			for (int i = 0; i < AECUVariants.ECU_VARIANT.Count; i++)
 			{
-				odxLib.ECU_VARIANT eCUVariant = AECUVariants.ECU_VARIANT[i];
+				odxLib.ECU_VARIANT ecuVariant = AECUVariants.ECU_VARIANT[i];
 				// As with functional groups, a variant whose ID already exists is skipped and the
 				// later variants are still added.
-				if (ADstBaseVariantsObj.checkExisting(eCUVariant.ID))
+				if (ADstECUVariantsObj.checkExisting(ecuVariant.ID))
 				{
 					continue;
 				}
-				ADstBaseVariantsObj.FECUVariantList.Add(CreateDiagServicePackage(eCUVariant.ID, eCUVariant.SHORT_NAME, (eCUVariant.LONG_NAME != null) ? eCUVariant.LONG_NAME.PrimitiveValue : "", eCUVariant.SDGS, eCUVariant.ADMIN_DATA, eCUVariant.FUNCT_CLASSS, eCUVariant.COMPANY_DATAS, eCUVariant.DIAG_DATA_DICTIONARY_SPEC, eCUVariant.DIAG_COMMS, eCUVariant.REQUESTS, eCUVariant.POS_RESPONSES, eCUVariant.NEG_RESPONSES, eCUVariant.GLOBAL_NEG_RESPONSES, eCUVariant.COMPARAM_REFS, eCUVariant.IMPORT_REFS, eCUVariant.PARENT_REFS, null));
+				ADstECUVariantsObj.FECUVariantList.Add(CreateDiagServicePackage(ecuVariant.ID, ecuVariant.SHORT_NAME, (ecuVariant.LONG_NAME != null) ? ecuVariant.LONG_NAME.PrimitiveValue : "", ecuVariant.SDGS, ecuVariant.ADMIN_DATA, ecuVariant.FUNCT_CLASSS, ecuVariant.COMPANY_DATAS, ecuVariant.DIAG_DATA_DICTIONARY_SPEC, ecuVariant.DIAG_COMMS, ecuVariant.REQUESTS, ecuVariant.POS_RESPONSES, ecuVariant.NEG_RESPONSES, ecuVariant.GLOBAL_NEG_RESPONSES, ecuVariant.COMPARAM_REFS, ecuVariant.IMPORT_REFS, ecuVariant.PARENT_REFS, null));
 			}
 		}
 
@@ -90,16 +90,16 @@ namespace NormeRen
 				// The entry is added to the list before its fields are filled. If a later line
 				// throws, a partly filled request stays in ARequests.
 				ARequests.Add(tGeneralReqAndRes);
-				odxLib.REQUEST rEQUEST = ASrcRequests.REQUEST[i];
-				tGeneralReqAndRes.FID = rEQUEST.ID;
-				tGeneralReqAndRes.FShortName = rEQUEST.SHORT_NAME;
-				tGeneralReqAndRes.FLongName = ((rEQUEST.LONG_NAME != null) ? rEQUEST.LONG_NAME.PrimitiveValue : "");
+				odxLib.REQUEST request = ASrcRequests.REQUEST[i];
+				tGeneralReqAndRes.FID = request.ID;
+				tGeneralReqAndRes.FShortName = request.SHORT_NAME;
+				tGeneralReqAndRes.FLongName = ((request.LONG_NAME != null) ? request.LONG_NAME.PrimitiveValue : "");
 				// params_ is dereferenced without a check, so each request must carry a PARAMS
 				// element. The same applies to positive, negative and global negative responses.
-				for (int j = 0; j < rEQUEST.params_.PARAM.Count; j++)
+				for (int j = 0; j < request.params_.PARAM.Count; j++)
 				{
 					TDiagPara tDiagPara = new TDiagPara();
-					odxLib.IPARAM parameter = rEQUEST.params_.PARAM[j];
+					odxLib.IPARAM parameter = request.params_.PARAM[j];
 					LoadParams(tDiagPara, parameter);
 					tGeneralReqAndRes.FParams.Add(tDiagPara);
 				}
@@ -165,17 +165,17 @@ namespace NormeRen
 			}
 			for (int i = 0; i < ASrcPosResponses.POS_RESPONSE.Count; i++)
 			{
-				odxLib.POS_RESPONSE pOS_RESPONSE = ASrcPosResponses.POS_RESPONSE[i];
+				odxLib.POS_RESPONSE posResponse = ASrcPosResponses.POS_RESPONSE[i];
 				TGeneralReqAndRes tGeneralReqAndRes = new TGeneralReqAndRes();
 				tGeneralReqAndRes.FInherited = ALongName;
 				ADstPosResponses.Add(tGeneralReqAndRes);
-				tGeneralReqAndRes.FID = pOS_RESPONSE.ID;
-				tGeneralReqAndRes.FShortName = pOS_RESPONSE.SHORT_NAME;
-				tGeneralReqAndRes.FLongName = ((pOS_RESPONSE.LONG_NAME != null) ? pOS_RESPONSE.LONG_NAME.PrimitiveValue : "");
-				for (int j = 0; j < pOS_RESPONSE.params_.PARAM.Count; j++)
+				tGeneralReqAndRes.FID = posResponse.ID;
+				tGeneralReqAndRes.FShortName = posResponse.SHORT_NAME;
+				tGeneralReqAndRes.FLongName = ((posResponse.LONG_NAME != null) ? posResponse.LONG_NAME.PrimitiveValue : "");
+				for (int j = 0; j < posResponse.params_.PARAM.Count; j++)
 				{
 					TDiagPara tDiagPara = new TDiagPara();
-					odxLib.IPARAM parameter = pOS_RESPONSE.params_.PARAM[j];
+					odxLib.IPARAM parameter = posResponse.params_.PARAM[j];
 					LoadParams(tDiagPara, parameter);
 					tGeneralReqAndRes.FParams.Add(tDiagPara);
 				}
@@ -191,17 +191,17 @@ namespace NormeRen
 			}
 			for (int i = 0; i < ASrcNegResponses.NEG_RESPONSE.Count; i++)
 			{
-				odxLib.NEG_RESPONSE nEG_RESPONSE = ASrcNegResponses.NEG_RESPONSE[i];
+				odxLib.NEG_RESPONSE negResponse = ASrcNegResponses.NEG_RESPONSE[i];
 				TGeneralReqAndRes tGeneralReqAndRes = new TGeneralReqAndRes();
 				tGeneralReqAndRes.FInherited = ALongName;
 				ADstNegResponses.Add(tGeneralReqAndRes);
-				tGeneralReqAndRes.FID = nEG_RESPONSE.ID;
-				tGeneralReqAndRes.FShortName = nEG_RESPONSE.SHORT_NAME;
-				tGeneralReqAndRes.FLongName = ((nEG_RESPONSE.LONG_NAME != null) ? nEG_RESPONSE.LONG_NAME.PrimitiveValue : "");
-				for (int j = 0; j < nEG_RESPONSE.params_.PARAM.Count; j++)
+				tGeneralReqAndRes.FID = negResponse.ID;
+				tGeneralReqAndRes.FShortName = negResponse.SHORT_NAME;
+				tGeneralReqAndRes.FLongName = ((negResponse.LONG_NAME != null) ? negResponse.LONG_NAME.PrimitiveValue : "");
+				for (int j = 0; j < negResponse.params_.PARAM.Count; j++)
 				{
 					TDiagPara tDiagPara = new TDiagPara();
-					odxLib.IPARAM parameter = nEG_RESPONSE.params_.PARAM[j];
+					odxLib.IPARAM parameter = negResponse.params_.PARAM[j];
 					LoadParams(tDiagPara, parameter);
 					tGeneralReqAndRes.FParams.Add(tDiagPara);
 				}
@@ -217,13 +217,13 @@ namespace NormeRen
 			}
 			for (int i = 0; i < ASrcComparamRefs.COMPARAM_REF.Count; i++)
 			{
-				odxLib.COMPARAM_REF cOMPARAM_REF = ASrcComparamRefs.COMPARAM_REF[i];
+				odxLib.COMPARAM_REF comparamRef = ASrcComparamRefs.COMPARAM_REF[i];
 				TCOMParamRef tCOMParamRef = new TCOMParamRef();
-				tCOMParamRef.FIDRef = cOMPARAM_REF.ID_REF;
-				tCOMParamRef.FDocRef = cOMPARAM_REF.DOCREF;
-				if (cOMPARAM_REF.DOCTYPE.HasValue)
+				tCOMParamRef.FIDRef = comparamRef.ID_REF;
+				tCOMParamRef.FDocRef = comparamRef.DOCREF;
+				if (comparamRef.DOCTYPE.HasValue)
 				{
-					tCOMParamRef.FDocType = (EDocTypes)cOMPARAM_REF.DOCTYPE.Value;
+					tCOMParamRef.FDocType = (EDocTypes)comparamRef.DOCTYPE.Value;
 				}
 				else
 				{
@@ -231,18 +231,18 @@ namespace NormeRen
 				}
 				// COMPARAM_REF_Choice is read without a null check, so every reference must carry
 				// a value choice.
-				tCOMParamRef.FValue = cOMPARAM_REF.COMPARAM_REF_Choice.SIMPLE_VALUE;
+				tCOMParamRef.FValue = comparamRef.COMPARAM_REF_Choice.SIMPLE_VALUE;
 				// Only the first description paragraph is kept, and any further paragraphs are
 				// dropped. With no DESC, or a DESC with zero entries, FDesc keeps its constructor
 				// value.
-				if (cOMPARAM_REF.DESC != null && cOMPARAM_REF.DESC.DESCRIPTION_Choice.Count > 0)
+				if (comparamRef.DESC != null && comparamRef.DESC.DESCRIPTION_Choice.Count > 0)
 				{
-					tCOMParamRef.FDesc = cOMPARAM_REF.DESC.DESCRIPTION_Choice[0].P.PrimitiveValue;
+					tCOMParamRef.FDesc = comparamRef.DESC.DESCRIPTION_Choice[0].P.PrimitiveValue;
 				}
 				// PROTOCOL_SNREF is optional. When it is absent, FProtocolSNRef is left unset.
-				if (cOMPARAM_REF.PROTOCOL_SNREF != null)
+				if (comparamRef.PROTOCOL_SNREF != null)
 				{
-					tCOMParamRef.FProtocolSNRef = cOMPARAM_REF.PROTOCOL_SNREF.SHORT_NAME;
+					tCOMParamRef.FProtocolSNRef = comparamRef.PROTOCOL_SNREF.SHORT_NAME;
 				}
 				ADstComparamRefs.Add(tCOMParamRef);
 			}
@@ -257,17 +257,17 @@ namespace NormeRen
 			}
 			for (int i = 0; i < ASrcGlobalNegResponses.GLOBAL_NEG_RESPONSE.Count; i++)
 			{
-				odxLib.GLOBAL_NEG_RESPONSE gLOBAL_NEG_RESPONSE = ASrcGlobalNegResponses.GLOBAL_NEG_RESPONSE[i];
+				odxLib.GLOBAL_NEG_RESPONSE globalNegResponse = ASrcGlobalNegResponses.GLOBAL_NEG_RESPONSE[i];
 				TGeneralReqAndRes tGeneralReqAndRes = new TGeneralReqAndRes();
 				tGeneralReqAndRes.FInherited = ALongName;
 				ADstGlobalNegResponses.Add(tGeneralReqAndRes);
-				tGeneralReqAndRes.FID = gLOBAL_NEG_RESPONSE.ID;
-				tGeneralReqAndRes.FShortName = gLOBAL_NEG_RESPONSE.SHORT_NAME;
-				tGeneralReqAndRes.FLongName = ((gLOBAL_NEG_RESPONSE.LONG_NAME != null) ? gLOBAL_NEG_RESPONSE.LONG_NAME.PrimitiveValue : "");
-				for (int j = 0; j < gLOBAL_NEG_RESPONSE.params_.PARAM.Count; j++)
+				tGeneralReqAndRes.FID = globalNegResponse.ID;
+				tGeneralReqAndRes.FShortName = globalNegResponse.SHORT_NAME;
+				tGeneralReqAndRes.FLongName = ((globalNegResponse.LONG_NAME != null) ? globalNegResponse.LONG_NAME.PrimitiveValue : "");
+				for (int j = 0; j < globalNegResponse.params_.PARAM.Count; j++)
 				{
 					TDiagPara tDiagPara = new TDiagPara();
-					odxLib.IPARAM parameter = gLOBAL_NEG_RESPONSE.params_.PARAM[j];
+					odxLib.IPARAM parameter = globalNegResponse.params_.PARAM[j];
 					LoadParams(tDiagPara, parameter);
 					tGeneralReqAndRes.FParams.Add(tDiagPara);
 				}
@@ -287,13 +287,13 @@ namespace NormeRen
 			}
 			for (int i = 0; i < ASrcFunctClasses.FUNCT_CLASS.Count; i++)
 			{
-				odxLib.FUNCT_CLASS fUNCT_CLASS = ASrcFunctClasses.FUNCT_CLASS[i];
+				odxLib.FUNCT_CLASS functClass = ASrcFunctClasses.FUNCT_CLASS[i];
 				TFunctClass tFunctClass = new TFunctClass();
 				ADstFunctClasses.Add(tFunctClass);
-				tFunctClass.FID = fUNCT_CLASS.ID;
+				tFunctClass.FID = functClass.ID;
 				tFunctClass.FInherited = ALongName;
-				tFunctClass.FShortName = fUNCT_CLASS.SHORT_NAME;
-				tFunctClass.FLongName = ((fUNCT_CLASS.LONG_NAME != null) ? fUNCT_CLASS.LONG_NAME.PrimitiveValue : "");
+				tFunctClass.FShortName = functClass.SHORT_NAME;
+				tFunctClass.FLongName = ((functClass.LONG_NAME != null) ? functClass.LONG_NAME.PrimitiveValue : "");
 			}
 		}
 
@@ -310,44 +310,44 @@ namespace NormeRen
 			}
 			for (int i = 0; i < ASrcDiagComms.DIAG_COMMS_Choice.Count; i++)
 			{
-				odxLib.DIAG_SERVICE dIAG_SERVICE = ASrcDiagComms.DIAG_COMMS_Choice[i].DIAG_COMMS_Choice_Choice.DIAG_SERVICE;
-				if (dIAG_SERVICE == null)
+				odxLib.DIAG_SERVICE diagService = ASrcDiagComms.DIAG_COMMS_Choice[i].DIAG_COMMS_Choice_Choice.DIAG_SERVICE;
+				if (diagService == null)
 				{
 					continue;
 				}
 				TDiagService tDiagService = new TDiagService();
 				ADstDiagComms.Add(tDiagService);
-				tDiagService.FID = dIAG_SERVICE.ID;
+				tDiagService.FID = diagService.ID;
 				tDiagService.FInherited = ALongName;
-				tDiagService.FSemantic = dIAG_SERVICE.SEMANTIC;
+				tDiagService.FSemantic = diagService.SEMANTIC;
 				// ADDRESSING is read through .Value, so a service without an ADDRESSING attribute
 				// throws here.
-				tDiagService.FAddressing = (FDDRESSING)dIAG_SERVICE.ADDRESSING.Value;
-				tDiagService.FShortName = dIAG_SERVICE.SHORT_NAME;
-				tDiagService.FLongName = ((dIAG_SERVICE.LONG_NAME != null) ? dIAG_SERVICE.LONG_NAME.PrimitiveValue : "");
-				LoadSDGs(tDiagService.FSDGList, dIAG_SERVICE.SDGS);
-				if (dIAG_SERVICE.FUNCT_CLASS_REFS != null)
+				tDiagService.FAddressing = (FDDRESSING)diagService.ADDRESSING.Value;
+				tDiagService.FShortName = diagService.SHORT_NAME;
+				tDiagService.FLongName = ((diagService.LONG_NAME != null) ? diagService.LONG_NAME.PrimitiveValue : "");
+				LoadSDGs(tDiagService.FSDGList, diagService.SDGS);
+				if (diagService.FUNCT_CLASS_REFS != null)
 				{
-					for (int j = 0; j < dIAG_SERVICE.FUNCT_CLASS_REFS.FUNCT_CLASS_REF.Count; j++)
+					for (int j = 0; j < diagService.FUNCT_CLASS_REFS.FUNCT_CLASS_REF.Count; j++)
 					{
-						tDiagService.FFunctClassRefs.Add(dIAG_SERVICE.FUNCT_CLASS_REFS.FUNCT_CLASS_REF[j].ID_REF);
+						tDiagService.FFunctClassRefs.Add(diagService.FUNCT_CLASS_REFS.FUNCT_CLASS_REF[j].ID_REF);
 					}
 				}
 				// Both audience flags default to false, whether AUDIENCE is missing entirely or
 				// only one of its attributes is missing.
-				if (dIAG_SERVICE.AUDIENCE != null)
+				if (diagService.AUDIENCE != null)
 				{
-					if (dIAG_SERVICE.AUDIENCE.IS_SUPPLIER.HasValue)
+					if (diagService.AUDIENCE.IS_SUPPLIER.HasValue)
 					{
-						tDiagService.AudienceIsSupplier = dIAG_SERVICE.AUDIENCE.IS_SUPPLIER.Value;
+						tDiagService.AudienceIsSupplier = diagService.AUDIENCE.IS_SUPPLIER.Value;
 					}
 					else
 					{
 						tDiagService.AudienceIsSupplier = false;
 					}
-					if (dIAG_SERVICE.AUDIENCE.IS_AFTERMARKET.HasValue)
+					if (diagService.AUDIENCE.IS_AFTERMARKET.HasValue)
 					{
-						tDiagService.AudienceIsAfterMarket = dIAG_SERVICE.AUDIENCE.IS_AFTERMARKET.Value;
+						tDiagService.AudienceIsAfterMarket = diagService.AUDIENCE.IS_AFTERMARKET.Value;
 					}
 					else
 					{
@@ -361,29 +361,29 @@ namespace NormeRen
 				}
 				// REQUEST_REF is passed on as is, so any handling of a missing request reference
 				// is left to LoadDocRef.
-				LoadDocRef(tDiagService.FRequestRef, dIAG_SERVICE.REQUEST_REF);
-				if (dIAG_SERVICE.POS_RESPONSE_REFS != null)
+				LoadDocRef(tDiagService.FRequestRef, diagService.REQUEST_REF);
+				if (diagService.POS_RESPONSE_REFS != null)
 				{
-					for (int k = 0; k < dIAG_SERVICE.POS_RESPONSE_REFS.POS_RESPONSE_REF.Count; k++)
+					for (int k = 0; k < diagService.POS_RESPONSE_REFS.POS_RESPONSE_REF.Count; k++)
 					{
-						TDocRefDef tDocRefDef = new TDocRefDef();
+						TDocRefDef posResponseRef = new TDocRefDef();
 						// Each reference is added to the list before it is filled, which keeps
 						// list order equal to document order.
-						tDiagService.FPosResponseRefs.Add(tDocRefDef);
-						LoadDocRef(tDocRefDef, dIAG_SERVICE.POS_RESPONSE_REFS.POS_RESPONSE_REF[k]);
+						tDiagService.FPosResponseRefs.Add(posResponseRef);
+						LoadDocRef(posResponseRef, diagService.POS_RESPONSE_REFS.POS_RESPONSE_REF[k]);
 					}
 				}
 				// This continue only skips the negative-reference loop. The service itself was
 				// already added above.
-				if (dIAG_SERVICE.NEG_RESPONSE_REFS == null)
+				if (diagService.NEG_RESPONSE_REFS == null)
 				{
 					continue;
 				}
-				for (int l = 0; l < dIAG_SERVICE.NEG_RESPONSE_REFS.NEG_RESPONSE_REF.Count; l++)
+				for (int l = 0; l < diagService.NEG_RESPONSE_REFS.NEG_RESPONSE_REF.Count; l++)
 				{
-					TDocRefDef tDocRefDef2 = new TDocRefDef();
-					tDiagService.FNegResponseRefs.Add(tDocRefDef2);
-					LoadDocRef(tDocRefDef2, dIAG_SERVICE.NEG_RESPONSE_REFS.NEG_RESPONSE_REF[l]);
+					TDocRefDef negResponseRef = new TDocRefDef();
+					tDiagService.FNegResponseRefs.Add(negResponseRef);
+					LoadDocRef(negResponseRef, diagService.NEG_RESPONSE_REFS.NEG_RESPONSE_REF[l]);
 				}
 			}
 		}
