@@ -9,26 +9,26 @@ namespace NormeRen
 	{
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[STAThread]
-		private static void Main(string[] o)
+		private static void Main(string[] args)
 		{
             if (StringResources.Check(132))
                 return;
 
-            bool flag = true;
+            bool showViewer = true;
             string jsonFilePath = "";
 
-            // Fewer than three arguments leaves the flag true, so the viewer opens. Extra
+            // Fewer than three arguments leaves showViewer true, so the viewer opens. Extra
             // arguments beyond the third are ignored.
-            if (o.Count() >= 3)
+            if (args.Count() >= 3)
             {
-                utilGlobal.StartupFibexFilePath = o[0].Trim();
-                jsonFilePath = o[1].Trim();
+                utilGlobal.StartupOdxFilePath = args[0].Trim();
+                jsonFilePath = args[1].Trim();
                 // Convert.ToBoolean accepts only "true" or "false" (any case); other text throws
                 // here, outside the try block, so it is not reported by the catch below.
-                flag = Convert.ToBoolean(o[2].Trim());
+                showViewer = Convert.ToBoolean(args[2].Trim());
             }
 
-            if (flag)
+            if (showViewer)
             {
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
@@ -40,10 +40,10 @@ namespace NormeRen
             try
             {
                 uOdx odx = null;
-                int num = 0;
+                int versionNum = 0;
                 // Load failure and a null result both print the same message and write no output
                 // file.
-                if (!odxFactory.LoadDiagnosticDatabase(ref odx, false, utilGlobal.StartupFibexFilePath, ref num))
+                if (!odxFactory.LoadDiagnosticDatabase(ref odx, false, utilGlobal.StartupOdxFilePath, ref versionNum))
                 {
                     Console.WriteLine(StringResources.Get(4316));
                     return;
@@ -54,19 +54,19 @@ namespace NormeRen
                     return;
                 }
 
-                string str = odx.FOdxJsonDataObject.ToJason();
+                string json = odx.FOdxJsonDataObject.ToJason();
                 if (!File.Exists(jsonFilePath))
                 {
                     new FileStream(jsonFilePath, FileMode.Create, FileAccess.ReadWrite).Close();
                 }
                 // WriteAllText creates or overwrites the file itself, so the file created above is
                 // replaced by the JSON text.
-                File.WriteAllText(jsonFilePath, str);
+                File.WriteAllText(jsonFilePath, json);
                 Console.WriteLine(StringResources.Get(4298));
             }
             catch (Exception exception)
             {
-                Console.WriteLine(StringResources.Get(4332) + exception.Message.ToString());
+                Console.WriteLine(StringResources.Get(4332) + exception.Message);
             }
 		}
 	}

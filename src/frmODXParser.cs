@@ -154,9 +154,9 @@ namespace NormeRen
         /// </summary>
         private void frmODXParser_Load(object sender, EventArgs e)
         {
-            if (utilGlobal.StartupFibexFilePath != "")
+            if (utilGlobal.StartupOdxFilePath != "")
             {
-                LoadDatabase(!Directory.Exists(utilGlobal.StartupFibexFilePath), utilGlobal.StartupFibexFilePath);
+                LoadDatabase(!Directory.Exists(utilGlobal.StartupOdxFilePath), utilGlobal.StartupOdxFilePath);
             }
         }
 
@@ -195,8 +195,8 @@ namespace NormeRen
         private void LoadDatabase(bool AIsPackageFile, string APath)
         {
             uOdx odx = null;
-            int num = 0;
-            if (!odxFactory.LoadDiagnosticDatabase(ref odx, AIsPackageFile, APath, ref num) || odx == null)
+            int versionNum = 0;
+            if (!odxFactory.LoadDiagnosticDatabase(ref odx, AIsPackageFile, APath, ref versionNum) || odx == null)
             {
                 MessageBox.Show(StringResources.Get(4316));
                 return;

@@ -30,14 +30,13 @@ namespace NormeRen
 
         public static bool LoadDiagnosticDatabase(ref uOdx AOdxObject, bool isPackageFile, string ADatabaseFile, ref int AVersionNum)
         {
-            bool flag;
             bool isVersionChecked;
-            string text;
+            string extractFolder;
             string[] directories;
             FileInfo[] fileInfos;
             bool isCreateNew;
-            string[] appFileDir;
-            FileInfo[] diryArry;
+            string[] folderDirectories;
+            FileInfo[] folderFiles;
 
             if (isPackageFile)
             {
@@ -54,24 +53,24 @@ namespace NormeRen
                     return true;
                 }
 
-                flag = true;
+                isCreateNew = true;
                 isVersionChecked = false;
                 // The extraction folder sits at a fixed path under the user's application data, so
                 // it is wiped first; leftover files would be merged in or make extraction throw.
-                text = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + asyCACnAITLAHZH89W.XC0WtLHgiVvN7apiKn.N0H3HFsqjY(6024);
-                if (Directory.Exists(text) == true)
+                extractFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + asyCACnAITLAHZH89W.XC0WtLHgiVvN7apiKn.N0H3HFsqjY(6024);
+                if (Directory.Exists(extractFolder) == true)
                 {
-                    new DirectoryInfo(text).Delete(true);
+                    new DirectoryInfo(extractFolder).Delete(true);
                 }
-                Directory.CreateDirectory(text);
+                Directory.CreateDirectory(extractFolder);
 
-                ZipFile.ExtractToDirectory(ADatabaseFile, text);
-                directories = Directory.GetDirectories(text);
-                fileInfos = new DirectoryInfo(text).GetFiles();
+                ZipFile.ExtractToDirectory(ADatabaseFile, extractFolder);
+                directories = Directory.GetDirectories(extractFolder);
+                fileInfos = new DirectoryInfo(extractFolder).GetFiles();
                 // An empty archive counts as success and leaves AOdxObject untouched.
                 if (fileInfos.Length == 0 && directories.Length == 0)
                 {
-                    new DirectoryInfo(text).Delete(true);
+                    new DirectoryInfo(extractFolder).Delete(true);
                     return true;
                 }
 
@@ -92,13 +91,13 @@ namespace NormeRen
                         isVersionChecked = true;
                     }
                     // The first loaded file creates a new model; later ones merge into it.
-                    LoadODXFile(ref AOdxObject, fileInfo.FullName, flag);
-                    flag = false;
+                    LoadODXFile(ref AOdxObject, fileInfo.FullName, isCreateNew);
+                    isCreateNew = false;
                 }
 
                 // Runs once after all merges, even when no file matched.
                 AOdxObject.SyncData();
-                new DirectoryInfo(text).Delete(true);
+                new DirectoryInfo(extractFolder).Delete(true);
                 return true;
             }
             else
@@ -106,13 +105,13 @@ namespace NormeRen
                 isCreateNew = true;
                 // This folder branch never checks the version, so AVersionNum keeps its incoming
                 // value.
-                appFileDir = Directory.GetDirectories(ADatabaseFile);
-                diryArry = new DirectoryInfo(ADatabaseFile).GetFiles();
-                if (diryArry.Length == 0 && appFileDir.Length == 0)
+                folderDirectories = Directory.GetDirectories(ADatabaseFile);
+                folderFiles = new DirectoryInfo(ADatabaseFile).GetFiles();
+                if (folderFiles.Length == 0 && folderDirectories.Length == 0)
                 {
                     return true;
                 }
-                foreach (var file in diryArry)
+                foreach (var file in folderFiles)
                 {
                     if (file.Extension.ToLower().IndexOf(asyCACnAITLAHZH89W.XC0WtLHgiVvN7apiKn.N0H3HFsqjY(6012)) < 0)
                     {

@@ -18,8 +18,8 @@ namespace NormeRen
     public class uCOMParameter : System.Windows.Forms.UserControl
     {
         private TComparamSpec mComparamSpec;
-        private enum touchTouch { other, comparamSpecsTree, comparamSpecTree, comparamTree, dataObjPropTree, unitSpecTree };
-        private touchTouch ltouch;
+        private enum ENodeKind { other, comparamSpecsTree, comparamSpecTree, comparamTree, dataObjPropTree, unitSpecTree };
+        private ENodeKind mShownNodeKind;
         private List<string> columnHeader_ComparamSpecs = new List<string>() { "ShortName", "LongName", "Description" };
         private List<string> columnHeader_ComparamSpec = new List<string>() { "ShortName", "LongName", "SubSystem", "ParamClass", "Description" };
         private List<string> columnHeader_Comparam = new List<string>() { "ShortName", "LongName", "Description" };
@@ -93,7 +93,7 @@ namespace NormeRen
                     treeNode1});
             this.treeView1.Size = new System.Drawing.Size(217, 578);
             this.treeView1.TabIndex = 5;
-            this.treeView1.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView1_Click);
+            this.treeView1.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView1_AfterSelect);
             // 
             // Splitter1
             // 
@@ -149,11 +149,11 @@ namespace NormeRen
         {
             // The handler is detached while the tree is rebuilt and reattached only when a spec
             // exists, so with no spec loaded, clicks on the tree do nothing.
-            this.treeView1.AfterSelect -= this.treeView1_Click;
+            this.treeView1.AfterSelect -= this.treeView1_AfterSelect;
             // The rows shown belong to the data loaded before, so they go, and the next click
             // rebuilds its section even when it is the one shown last.
             this.listView1.Items.Clear();
-            ltouch = touchTouch.other;
+            mShownNodeKind = ENodeKind.other;
             this.treeView1.BeginUpdate();
 
             if (AOdxJsonDataObject.FComparamSpecs.Count > 0) 
@@ -166,24 +166,24 @@ namespace NormeRen
                 this.treeView1.Nodes.Clear();
 
                 TreeNode mRootNode = this.treeView1.Nodes.Add("ComparamSpecs");
-                mRootNode.Tag = touchTouch.comparamSpecsTree;
+                mRootNode.Tag = ENodeKind.comparamSpecsTree;
 
                 TreeNode mSpecNode = mRootNode.Nodes.Add(mComparamSpec.FID);
-                mSpecNode.Tag = touchTouch.comparamSpecTree;
+                mSpecNode.Tag = ENodeKind.comparamSpecTree;
 
                 TreeNode mComParamItemNode = mSpecNode.Nodes.Add("ComParam");
-                mComParamItemNode.Tag = touchTouch.comparamTree;
+                mComParamItemNode.Tag = ENodeKind.comparamTree;
 
                 TreeNode mDataObjPropNode = mSpecNode.Nodes.Add("DataObjectProperties");
-                mDataObjPropNode.Tag = touchTouch.dataObjPropTree;
+                mDataObjPropNode.Tag = ENodeKind.dataObjPropTree;
 
                 TreeNode mUnitSpecNode = mSpecNode.Nodes.Add("UnitSpecs");
-                mUnitSpecNode.Tag = touchTouch.unitSpecTree;
+                mUnitSpecNode.Tag = ENodeKind.unitSpecTree;
 
                 this.treeView1.ExpandAll();
                 this.treeView1.EndUpdate();
 
-                this.treeView1.AfterSelect += this.treeView1_Click;
+                this.treeView1.AfterSelect += this.treeView1_AfterSelect;
             }
             else
             {
@@ -226,7 +226,7 @@ namespace NormeRen
 
         }
 
-        private void treeView1_Click(object o, System.EventArgs s)
+        private void treeView1_AfterSelect(object sender, System.EventArgs e)
         {
 
             // The tree is built and the click handler attached only after a spec has been loaded,
@@ -234,25 +234,25 @@ namespace NormeRen
             if (mComparamSpec == null) return;
             if (this.treeView1.SelectedNode == null) return;
 
-            // Every node built by LoadComParamUI carries a touchTouch Tag, so the unboxing cast
+            // Every node built by LoadComParamUI carries an ENodeKind Tag, so the unboxing cast
             // holds for them; a node with a null Tag would throw here.
-            touchTouch nodeObj = (touchTouch)this.treeView1.SelectedNode.Tag;
+            ENodeKind nodeKind = (ENodeKind)this.treeView1.SelectedNode.Tag;
 
             // Clicking the section already shown does nothing, so the table is only rebuilt when
-            // the selection moves to another section. ltouch starts as other, which no node
-            // carries, so the first click always rebuilds.
-            if (nodeObj == ltouch) return;
-            ltouch = nodeObj;
+            // the selection moves to another section. mShownNodeKind starts as other, which no
+            // node carries, so the first click always rebuilds.
+            if (nodeKind == mShownNodeKind) return;
+            mShownNodeKind = nodeKind;
 
-            if ((nodeObj == touchTouch.comparamSpecsTree))
+            if ((nodeKind == ENodeKind.comparamSpecsTree))
             {
                 this.SetDataObjItems(this.columnHeader_ComparamSpecs);
             }
-            else if ((nodeObj == touchTouch.comparamSpecTree))
+            else if ((nodeKind == ENodeKind.comparamSpecTree))
             {
                 this.SetDataObjItems(this.columnHeader_ComparamSpec);
             }
-            else if ((nodeObj == touchTouch.comparamTree))
+            else if ((nodeKind == ENodeKind.comparamTree))
             {
                 this.SetDataObjItems(this.columnHeader_Comparam);
  
@@ -276,7 +276,7 @@ namespace NormeRen
                 this.listView1.DoubleClick += new EventHandler(comParamDoubleClick);
 
             }
-            else if ((nodeObj == touchTouch.dataObjPropTree))
+            else if ((nodeKind == ENodeKind.dataObjPropTree))
             {
                 this.SetDataObjItems(this.columnHeader_DataObjProp);
  
@@ -299,7 +299,7 @@ namespace NormeRen
 
                 this.listView1.DoubleClick += new EventHandler(listViewItemDoubleClick);
             }
-            else if ((nodeObj == touchTouch.unitSpecTree))
+            else if ((nodeKind == ENodeKind.unitSpecTree))
             {
                 this.SetDataObjItems(this.columnHeader_UnitSpecDim);
 
@@ -329,7 +329,7 @@ namespace NormeRen
         /// Runs on double-click in the table and opens the data object property that the parameter
         /// behind the first selected row names in the same spec.
         /// </summary>
-        void comParamDoubleClick(object o, System.EventArgs s) 
+        void comParamDoubleClick(object sender, System.EventArgs e) 
 		{
 			if (this.listView1.SelectedItems.Count > 0) 
             {
@@ -347,7 +347,7 @@ namespace NormeRen
         /// Runs on double-click in the table and opens the data object property behind the first
         /// selected row.
         /// </summary>
-        void listViewItemDoubleClick(object o, System.EventArgs s) 
+        void listViewItemDoubleClick(object sender, System.EventArgs e) 
 		{
 			if (this.listView1.SelectedItems.Count > 0) 
             {

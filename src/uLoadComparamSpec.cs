@@ -38,7 +38,7 @@ namespace NormeRen
         /// </summary>
         /// <param name="AComParams"></param>
         /// <param name="ASrcCOMPARAMS"></param>
-        public static void LoadInfoComponents(TComParams AComParams, odxLib.COMPARAMS ASrcCOMPARAMS)
+        public static void LoadComParams(TComParams AComParams, odxLib.COMPARAMS ASrcCOMPARAMS)
         {
             // A null source adds nothing; existing entries in AComParams are kept and new ones are
             // appended, so calling twice duplicates them.

@@ -2,24 +2,24 @@ namespace NormeRen
 {
     public partial class uLoadDiagLayerContainer
     {
-        public static void LoadEnvData(TEnvData tedt, odxLib.ENV_DATA edt)
+        public static void LoadEnvData(TEnvData ADstEnvData, odxLib.ENV_DATA ASrcEnvData)
         {
             int i;
-            TDiagPara lNewMetaInfo;
-            tedt.FID = edt.ID;
-            tedt.FShortName = edt.SHORT_NAME;
+            TDiagPara lDstDiagPara;
+            ADstEnvData.FID = ASrcEnvData.ID;
+            ADstEnvData.FShortName = ASrcEnvData.SHORT_NAME;
             // A missing LONG_NAME is stored as an empty string so FLongName is never null.
-            if (edt.LONG_NAME != null)
-                tedt.FLongName = edt.LONG_NAME.ToString();
+            if (ASrcEnvData.LONG_NAME != null)
+                ADstEnvData.FLongName = ASrcEnvData.LONG_NAME.ToString();
             else
-                tedt.FLongName = "";
+                ADstEnvData.FLongName = "";
             // Each PARAM becomes a new TDiagPara appended in source order; an empty PARAM list
             // leaves FParams unchanged.
-            for (i = 0; i < edt.params_.PARAM.Count; i++)
+            for (i = 0; i < ASrcEnvData.params_.PARAM.Count; i++)
             {
-                lNewMetaInfo = new TDiagPara();
-                LoadParams(lNewMetaInfo, edt.params_.PARAM[i]);
-                tedt.FParams.Add(lNewMetaInfo);
+                lDstDiagPara = new TDiagPara();
+                LoadParams(lDstDiagPara, ASrcEnvData.params_.PARAM[i]);
+                ADstEnvData.FParams.Add(lDstDiagPara);
             }
         }
 

@@ -212,7 +212,7 @@ namespace NormeRen
 
                 // Only the subset carries comparams, data object props and unit specs; the spec
                 // copies just its identity, admin and company data.
-                uLoadComparamSpec.LoadInfoComponents(NCompsetSpec.FComParams, LComparamSubset.COMPARAMS);
+                uLoadComparamSpec.LoadComParams(NCompsetSpec.FComParams, LComparamSubset.COMPARAMS);
 
                 uLoadDiagLayerContainer.LoadDataObjectProps(NCompsetSpec.FDataObjectProps, LComparamSubset.DATA_OBJECT_PROPS);
 

@@ -5,6 +5,6 @@ namespace NormeRen
         /// <summary>
         /// Process-wide static path, shared mutable state. Starts empty; nothing here assigns it.
         /// </summary>
-        public static string StartupFibexFilePath = "";
+        public static string StartupOdxFilePath = "";
     }
 }

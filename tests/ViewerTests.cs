@@ -21,7 +21,7 @@ namespace NormeRen.Tests
         [Fact]
         public void TheViewerShowsTheStartupFolderAndOpensADataObjectPropertyOnce()
         {
-            utilGlobal.StartupFibexFilePath = TestData.OdxFolder;
+            utilGlobal.StartupOdxFilePath = TestData.OdxFolder;
             frmODXParser form = new frmODXParser();
             try
             {
@@ -65,7 +65,7 @@ namespace NormeRen.Tests
             finally
             {
                 form.Close();
-                utilGlobal.StartupFibexFilePath = "";
+                utilGlobal.StartupOdxFilePath = "";
             }
         }
 
