@@ -31,10 +31,10 @@ namespace NormeRen
                     return 0;
                 }
                 // Only the first parameter whose semantic is exactly "ID" counts; no such
-                // parameter yields 0, and a non-numeric coded value throws.
+                // parameter yields 0.
                 if (FParams[i].FSemantic == "ID")
                 {
-                    return Convert.ToInt32(FParams[i].FCodedValue);
+                    return FParams[i].FCodedValue;
                 }
             }
         }

@@ -251,8 +251,7 @@ namespace NormeRen
         /// </summary>
         public string ToJason()
         {
-            string jasonString = Newtonsoft.Json.JsonConvert.SerializeObject(this);
-            return jasonString;
+            return Newtonsoft.Json.JsonConvert.SerializeObject(this);
         }
         /// <summary>
         /// Every sub-object and list is created here so callers can add to them without null

@@ -29,8 +29,8 @@ namespace NormeRen
                     // The object is added to the list before its fields are set, so a failure
                     // further down leaves it in the list half filled.
                     ADataObjectProps.FDataObjectPropList.Add(DataObjectProp);
-                    DataObjectProp.FID = (string)DataObjectPropChild.ID;
-                    DataObjectProp.FShortName = (string)DataObjectPropChild.SHORT_NAME;
+                    DataObjectProp.FID = DataObjectPropChild.ID;
+                    DataObjectProp.FShortName = DataObjectPropChild.SHORT_NAME;
                     if (DataObjectPropChild.LONG_NAME != null)
                     {
                         DataObjectProp.FLongName = (string)DataObjectPropChild.LONG_NAME;
@@ -45,14 +45,13 @@ namespace NormeRen
                     // coded base data type that call fills in.
                     LoadCompuMethod(DataObjectProp.FCompMethod, DataObjectPropChild.COMPU_METHOD, DataObjectProp.FDiagCodedType.FBaseDataType);
                     LoadConstraint(DataObjectProp.FInternalConstr, DataObjectPropChild.INTERNAL_CONSTR);
-                    DataObjectProp.FPhysicalType.FBaseDataType = uOdxGlobal.ToPhysicalDataType(((PHYSICAL_TYPE)DataObjectPropChild.PHYSICAL_TYPE).BASE_DATA_TYPE);
-                    var displayRadix = ((PHYSICAL_TYPE)DataObjectPropChild.PHYSICAL_TYPE).DISPLAY_RADIX;
+                    DataObjectProp.FPhysicalType.FBaseDataType = uOdxGlobal.ToPhysicalDataType(DataObjectPropChild.PHYSICAL_TYPE.BASE_DATA_TYPE);
+                    var displayRadix = DataObjectPropChild.PHYSICAL_TYPE.DISPLAY_RADIX;
                     // The display radix is set only when the physical type has one; otherwise
                     // FDisplayRadix keeps its previous value.
                     if (displayRadix.HasValue)
                     {
-                        TPhysicalType physicalType = DataObjectProp.FPhysicalType;
-                        physicalType.FDisplayRadix = displayRadix.Value.ToString();
+                        DataObjectProp.FPhysicalType.FDisplayRadix = displayRadix.Value.ToString();
                     }
                 }
             }
@@ -81,7 +80,7 @@ namespace NormeRen
         public static void LoadUnitSpec(TUnitSpecs ADstUnitSpecs, UNIT_SPEC ASrcUnitSpec)
         {
             int i;
-            UNIT SrcUnits;
+            UNIT SrcUnit;
             TUnitSpec DstUnit;
 
             if (ASrcUnitSpec == null)
@@ -96,22 +95,22 @@ namespace NormeRen
 
             for (i = 0; i < ASrcUnitSpec.UNITS.UNIT.Count; i++)
             {
-                SrcUnits = ((UNIT)((UNITS)ASrcUnitSpec.UNITS).UNIT[i]);
-                if (!UnitSpecListDefinedData(ADstUnitSpecs, SrcUnits.ID))
+                SrcUnit = ASrcUnitSpec.UNITS.UNIT[i];
+                if (!UnitSpecListDefinedData(ADstUnitSpecs, SrcUnit.ID))
                 {
                     DstUnit = new TUnitSpec();
                     ADstUnitSpecs.FUnitSpecList.Add(DstUnit);
-                    DstUnit.FDisplayName = (string)SrcUnits.DISPLAY_NAME;
-                    DstUnit.FID = (string)SrcUnits.ID;
-                    if (SrcUnits.LONG_NAME != null)
+                    DstUnit.FDisplayName = SrcUnit.DISPLAY_NAME;
+                    DstUnit.FID = SrcUnit.ID;
+                    if (SrcUnit.LONG_NAME != null)
                     {
-                        DstUnit.FLongName = (string)SrcUnits.LONG_NAME;
+                        DstUnit.FLongName = (string)SrcUnit.LONG_NAME;
                     }
                     else
                     {
                         DstUnit.FLongName = "";
                     }
-                    DstUnit.FShortName = (string)SrcUnits.SHORT_NAME;
+                    DstUnit.FShortName = SrcUnit.SHORT_NAME;
                 }
             }
         }

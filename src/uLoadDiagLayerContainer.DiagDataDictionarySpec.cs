@@ -23,7 +23,6 @@ namespace NormeRen
       int i;
       STRUCTURE lSrcStructure;
       TDataStructure lDstDataStructure;
-      uint? lDiagLayerMaxNrOfItems;
       int j;
       TDiagPara lDstDiagPara;
       int k;
@@ -32,7 +31,7 @@ namespace NormeRen
       int ii;
       MUX lSrcMUX;
       TMux lDstMux;
-      int l, m;
+      int m;
       TCase lDstCase;
       int n;
       DYNAMIC_LENGTH_FIELD lSrcDynamic_Length_Field;
@@ -84,8 +83,7 @@ namespace NormeRen
         {
           // A structure with no byte size is stored with a size of 1, never 0, so a missing size
           // cannot be told apart from a declared size of 1 afterwards.
-          lDiagLayerMaxNrOfItems = 1;
-          lDstDataStructure.FByteSize = lDiagLayerMaxNrOfItems.Value;
+          lDstDataStructure.FByteSize = 1;
         }
         
         for (j = 0; j < (null != lSrcStructure.params_ ? lSrcStructure.params_.PARAM.Count : 0); j++)
@@ -176,8 +174,8 @@ namespace NormeRen
           // Lower and upper limits are required on every case: each is converted to a string with
           // no null check. The structure and data object property references below are optional:
           // a missing one leaves FStrctureRef empty or gives an empty FDopSNRef.
-          lDstCase.FLowerLimit = (string)lSrcMUX.CASES.case_[m].LOWER_LIMIT.ToString();
-          lDstCase.FUpperLimit = (string)lSrcMUX.CASES.case_[m].UPPER_LIMIT.ToString();
+          lDstCase.FLowerLimit = lSrcMUX.CASES.case_[m].LOWER_LIMIT.ToString();
+          lDstCase.FUpperLimit = lSrcMUX.CASES.case_[m].UPPER_LIMIT.ToString();
 
           LoadDocRef(lDstCase.FStrctureRef, lSrcMUX.CASES.case_[m].STRUCTURE_REF);
           lDstCase.FDopSNRef = null != lSrcMUX.CASES.case_[m].DATA_OBJECT_PROP_REF ? lSrcMUX.CASES.case_[m].DATA_OBJECT_PROP_REF.ID_REF : "";
