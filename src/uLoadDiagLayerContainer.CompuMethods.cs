@@ -75,8 +75,7 @@ namespace NormeRen
                     // scales are not loaded.
                     if (ASrcCompMethod.COMPU_INTERNAL_TO_PHYS.COMPU_SCALES.COMPU_SCALE != null)
                     {
-                        vRatCoef = (odxLib.COMPU_RATIONAL_COEFFS)(
-                               ASrcCompMethod.COMPU_INTERNAL_TO_PHYS.COMPU_SCALES.COMPU_SCALE[0].COMPU_RATIONAL_COEFFS);
+                        vRatCoef = ASrcCompMethod.COMPU_INTERNAL_TO_PHYS.COMPU_SCALES.COMPU_SCALE[0].COMPU_RATIONAL_COEFFS;
 
                         // Numerator V[0] is the offset and V[1] the factor. For example, numerator
                         // [10, 0.5] with denominator [2] gives offset 10, factor 0.5 and
@@ -133,8 +132,7 @@ namespace NormeRen
                                 vcpscalew.FUpperLimit = Convert.ToDouble(CompuScale.UPPER_LIMIT.Value, CultureInfo.InvariantCulture);
                         }
 
-                        vRatCoef = (odxLib.COMPU_RATIONAL_COEFFS)
-                                (CompuScale.COMPU_RATIONAL_COEFFS);
+                        vRatCoef = CompuScale.COMPU_RATIONAL_COEFFS;
 
                         // Each SCALE_LINEAR scale must carry at least two numerator values. Unlike
                         // LINEAR, there is no fallback to a factor of 1 when only the offset is
@@ -200,7 +198,7 @@ namespace NormeRen
 
                         // Every text table scale must carry a COMPU_CONST with a VT text. This
                         // text is what the scale maps its range to.
-                        vLCompuScale.FCompuConst = (string)CompuScale.COMPU_CONST.VT.Value;
+                        vLCompuScale.FCompuConst = CompuScale.COMPU_CONST.VT.Value;
 
                         ADstCompMethod.FCompuInternlToPhys.Add(vLCompuScale);
                     }
@@ -244,10 +242,7 @@ namespace NormeRen
         {
             string                              vTipeElemen;
             odxLib.STANDARD_LENGTH_TYPE         vSLT;
-            Nullable<odxLib.Enumerations.ENCODING>  vEnc;
-            Nullable<bool>                      vBool;
             odxLib.MIN_MAX_LENGTH_TYPE          vMMLT;
-            Nullable<uint>                      vUInt;
             odxLib.PARAM_LENGTH_INFO_TYPE       vPLIT;
             odxLib.LEADING_LENGTH_INFO_TYPE     vLLIT;
 
@@ -256,7 +251,7 @@ namespace NormeRen
             {
                 // The concrete kind is picked by the runtime type name of the source object. Each
                 // branch casts to the matching class and returns straight away.
-                vTipeElemen = StringFormat(((object)ADiagCodedType).GetType());
+                vTipeElemen = StringFormat(ADiagCodedType.GetType());
 
                 if (LikeString(vTipeElemen, ERuntimeTypeStr.EDDS_CDA_STANDARD_LENGTH_TYPEId))
                 {
@@ -265,16 +260,14 @@ namespace NormeRen
 
                     if (vSLT.IS_HIGHLOW_BYTE_ORDER != null)
                     {
-                        vBool = vSLT.IS_HIGHLOW_BYTE_ORDER;
-                        ADiagCodedTypeObject.FIsMotorola = vBool.Value;
+                        ADiagCodedTypeObject.FIsMotorola = vSLT.IS_HIGHLOW_BYTE_ORDER.Value;
                     }
                     else
                         ADiagCodedTypeObject.FIsMotorola = true;
 
                     if (vSLT.BASE_TYPE_ENCODING != null)
                     {
-                        vEnc = vSLT.BASE_TYPE_ENCODING;
-                        ADiagCodedTypeObject.FBaseTypeEncoding = (FENCODING)vEnc.Value;
+                        ADiagCodedTypeObject.FBaseTypeEncoding = (FENCODING)vSLT.BASE_TYPE_ENCODING.Value;
                     }
                     else
                         ADiagCodedTypeObject.FBaseTypeEncoding = FENCODING.NONE;
@@ -296,8 +289,7 @@ namespace NormeRen
 
                     if (vMMLT.BASE_TYPE_ENCODING != null)
                     {
-                        vEnc = vMMLT.BASE_TYPE_ENCODING;
-                        ADiagCodedTypeObject.FBaseTypeEncoding = (FENCODING)vEnc.Value;
+                        ADiagCodedTypeObject.FBaseTypeEncoding = (FENCODING)vMMLT.BASE_TYPE_ENCODING.Value;
                     }
                     else
                         ADiagCodedTypeObject.FBaseTypeEncoding = FENCODING.NONE;
@@ -307,16 +299,14 @@ namespace NormeRen
 
                     if (vMMLT.MAX_LENGTH != null)
                     {
-                        vUInt = vMMLT.MAX_LENGTH;
-                        ADiagCodedTypeObject.FMaxLength = vUInt.Value;
+                        ADiagCodedTypeObject.FMaxLength = vMMLT.MAX_LENGTH.Value;
                     }
                     else
                         ADiagCodedTypeObject.FMaxLength = ADiagCodedTypeObject.FMinLength;
 
                     if (vMMLT.IS_HIGHLOW_BYTE_ORDER != null)
                     {
-                        vBool = vMMLT.IS_HIGHLOW_BYTE_ORDER;
-                        ADiagCodedTypeObject.FIsMotorola = vBool.Value;
+                        ADiagCodedTypeObject.FIsMotorola = vMMLT.IS_HIGHLOW_BYTE_ORDER.Value;
                     }
                     else
                         ADiagCodedTypeObject.FIsMotorola = true;
@@ -331,8 +321,7 @@ namespace NormeRen
 
                     if (vPLIT.BASE_TYPE_ENCODING != null)
                     {
-                        vEnc = vPLIT.BASE_TYPE_ENCODING;
-                        ADiagCodedTypeObject.FBaseTypeEncoding = (FENCODING)vEnc.Value;
+                        ADiagCodedTypeObject.FBaseTypeEncoding = (FENCODING)vPLIT.BASE_TYPE_ENCODING.Value;
                     }
                     else
                         ADiagCodedTypeObject.FBaseTypeEncoding = FENCODING.NONE;
@@ -341,8 +330,7 @@ namespace NormeRen
 
                     if (vPLIT.IS_HIGHLOW_BYTE_ORDER != null)
                     {
-                        vBool = vPLIT.IS_HIGHLOW_BYTE_ORDER;
-                        ADiagCodedTypeObject.FIsMotorola = vBool.Value;
+                        ADiagCodedTypeObject.FIsMotorola = vPLIT.IS_HIGHLOW_BYTE_ORDER.Value;
                     }
                     else
                         ADiagCodedTypeObject.FIsMotorola = true;
@@ -357,14 +345,12 @@ namespace NormeRen
                 else
                     if (LikeString(vTipeElemen, ERuntimeTypeStr.EDDS_CDA_LEADING_LENGTH_INFO_TYPEId))
                 {
-                    //1-8-3 Leading Dimensions================
                     ADiagCodedTypeObject.FXSIType = EDIAGCODEDTYPE.diagCodedTypeLEADING_LENGTH_INFO;
                     vLLIT = (odxLib.LEADING_LENGTH_INFO_TYPE)ADiagCodedType;
 
                     if (vLLIT.BASE_TYPE_ENCODING != null)
                     {
-                        vEnc = vLLIT.BASE_TYPE_ENCODING;
-                        ADiagCodedTypeObject.FBaseTypeEncoding = (FENCODING)vEnc.Value;
+                        ADiagCodedTypeObject.FBaseTypeEncoding = (FENCODING)vLLIT.BASE_TYPE_ENCODING.Value;
                     }
                     else
                         ADiagCodedTypeObject.FBaseTypeEncoding = FENCODING.NONE;
@@ -376,14 +362,12 @@ namespace NormeRen
 
                     if (vLLIT.IS_HIGHLOW_BYTE_ORDER != null)
                     {
-                        vBool = vLLIT.IS_HIGHLOW_BYTE_ORDER;
-                        ADiagCodedTypeObject.FIsMotorola = vBool.Value;
+                        ADiagCodedTypeObject.FIsMotorola = vLLIT.IS_HIGHLOW_BYTE_ORDER.Value;
                     }
                     else
                         ADiagCodedTypeObject.FIsMotorola = true;
 
                     return;
-                    //End of 1-8-3 Leading Dimensions================
                 }
                 else
                     //Additional
