@@ -1,21 +1,7 @@
-using System.Net.NetworkInformation;
-using System.Data.Common;
-using System.Data.SqlClient;
 using System.Runtime.CompilerServices;
-using System.IO.IsolatedStorage;
 using System.Collections.Generic;
-using System.Xml.Schema;
-using System.Xml.XPath;
-using System.Windows.Forms;
-using System.Data.Odbc;
-using System.Timers;
-using System.Xml.Serialization;
-using System.Diagnostics.CodeAnalysis;
-using LiquidTechnologies.Runtime;
 using odxLib.Enumerations;
 using odxLib;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 namespace NormeRen
 {
     public partial class uLoadDiagLayerContainer
@@ -169,7 +155,6 @@ namespace NormeRen
         public static void LoadSDGs(List<TSDG> ADstSDGS, odxLib.SDGS ASrcSDGs)
         {
             int i;
-            SDG vSDG;
             TSDG vTSDG;
 
             do
@@ -179,8 +164,6 @@ namespace NormeRen
 
                 for (i = 0; i < ASrcSDGs.SDG.Count; i++)
                 {
-                    vSDG = ASrcSDGs.SDG[i];
-
                     vTSDG = new TSDG();
 
                     ADstSDGS.Add(vTSDG);
