@@ -50,7 +50,7 @@ namespace NormeRen
                 case TPARATYPE.CODED_CONST:
                     // The format string is chosen by size: values up to 255 use one format, larger
                     // values the other. Negative values also take the first branch.
-                    if (FCodedValue <= 255)
+                    if (FCodedValue <= byte.MaxValue)
                     {
                         text += FCodedValue.ToString(asyCACnAITLAHZH89W.XC0WtLHgiVvN7apiKn.N0H3HFsqjY(3058));
                     }
